@@ -429,9 +429,9 @@ namespace Pro.Sage.Data
                                     date = SqlDateTime.MaxValue.Value;
                                 }
 
-                                // Only the date is written, in ODBC escape form, so the time of
-                                // day is lost.
-                                value = "'{d " + date.ToString("yyyy-MM-dd") + "}'";
+                                // Only the date is written, as the ODBC escape {d 'yyyy-MM-dd'},
+                                // so the time of day is lost.
+                                value = "{d '" + date.ToString("yyyy-MM-dd") + "'}";
 
                                 break;
                             }
@@ -446,7 +446,7 @@ namespace Pro.Sage.Data
                                 {
                                     date = SqlSmallDateTime.MaxValue;
                                 }
-                                value = "'{d " + date.ToString("yyyy-MM-dd") + "}'";
+                                value = "{d '" + date.ToString("yyyy-MM-dd") + "'}";
 
                                 break;
                             }
