@@ -57,7 +57,7 @@ namespace Pro.Data.Odbc
         /// <param name="lpszDriver">Une valeur <see cref="string"/>, le nom du driver ODBC.</param>
         /// <param name="lpszAttributes">Une valeur <see cref="string"/>, les attributs.</param>
         /// <returns>true si l'opération est exécutée avec succès; sinon false.</returns>
-        [System.Runtime.InteropServices.DllImport("odbccp32.dll", CallingConvention = CallingConvention.StdCall)]
+        [System.Runtime.InteropServices.DllImport("odbccp32.dll", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Unicode)]
         private static extern bool SQLConfigDataSource(IntPtr hwndParent, RequestType fRequest, string lpszDriver, string lpszAttributes);
 
         /// <summary>
