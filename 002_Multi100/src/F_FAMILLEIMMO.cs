@@ -54,7 +54,7 @@ namespace Multi_100
                 var parameters = new List<Pro.Sage.Data.SageParameter>();
                 // The code is sent as a parameter instead of being concatenated into the WHERE
                 // text, so quotes or other characters in the code reach the database only as data.
-                parameters.Add(new Pro.Sage.Data.SageParameter("@FA_CodeFamille", Pro.Sage.Data.SageDbType.NVarChar, FA_CodeFamille));
+                parameters.Add(new Pro.Sage.Data.SageParameter("@FA_CodeFamille", Pro.Sage.Data.SageDbType.VarChar, FA_CodeFamille));
 
                 //----------------------------------------------------------------------------------------------------------------------------
                 // Execute query
@@ -170,11 +170,11 @@ namespace Multi_100
                 // The key starts as an empty string instead of null, unlike every other column, so
                 // a new object always has a usable, non-null code. All other columns start as
                 // null, meaning not yet set.
-                Fields.Add("FA_CodeFamille", new Pro.Sage.Data.SageField("FA_CodeFamille", Pro.Sage.Data.SageDbType.NVarChar, string.Empty));
+                Fields.Add("FA_CodeFamille", new Pro.Sage.Data.SageField("FA_CodeFamille", Pro.Sage.Data.SageDbType.VarChar, string.Empty));
                 Fields.Add("FA_Type", new Pro.Sage.Data.SageField("FA_Type", Pro.Sage.Data.SageDbType.SmallInt, null));
-                Fields.Add("FA_Intitule", new Pro.Sage.Data.SageField("FA_Intitule", Pro.Sage.Data.SageDbType.NVarChar, null));
-                Fields.Add("FA_AEImmo", new Pro.Sage.Data.SageField("FA_AEImmo", Pro.Sage.Data.SageDbType.NVarChar, null));
-                Fields.Add("FA_Compte01", new Pro.Sage.Data.SageField("FA_Compte01", Pro.Sage.Data.SageDbType.NVarChar, null));
+                Fields.Add("FA_Intitule", new Pro.Sage.Data.SageField("FA_Intitule", Pro.Sage.Data.SageDbType.VarChar, null));
+                Fields.Add("FA_AEImmo", new Pro.Sage.Data.SageField("FA_AEImmo", Pro.Sage.Data.SageDbType.VarChar, null));
+                Fields.Add("FA_Compte01", new Pro.Sage.Data.SageField("FA_Compte01", Pro.Sage.Data.SageDbType.VarChar, null));
                 Fields.Add("FA_ModeAmort01", new Pro.Sage.Data.SageField("FA_ModeAmort01", Pro.Sage.Data.SageDbType.SmallInt, null));
                 Fields.Add("FA_NbAnnee01", new Pro.Sage.Data.SageField("FA_NbAnnee01", Pro.Sage.Data.SageDbType.SmallInt, null));
                 Fields.Add("FA_NbMois01", new Pro.Sage.Data.SageField("FA_NbMois01", Pro.Sage.Data.SageDbType.SmallInt, null));
@@ -182,8 +182,8 @@ namespace Multi_100
                 Fields.Add("FA_Prorata01", new Pro.Sage.Data.SageField("FA_Prorata01", Pro.Sage.Data.SageDbType.SmallInt, null));
                 // The database type is Float although the property exposes decimal; values pass
                 // through this field with that declared type when written back.
-                Fields.Add("FA_BaseAmort", new Pro.Sage.Data.SageField("FA_BaseAmort", Pro.Sage.Data.SageDbType.Float, null));
-                Fields.Add("FA_Stat01", new Pro.Sage.Data.SageField("FA_Stat01", Pro.Sage.Data.SageDbType.NVarChar, null));
+                Fields.Add("FA_BaseAmort", new Pro.Sage.Data.SageField("FA_BaseAmort", Pro.Sage.Data.SageDbType.Numeric, null));
+                Fields.Add("FA_Stat01", new Pro.Sage.Data.SageField("FA_Stat01", Pro.Sage.Data.SageDbType.VarChar, null));
 
                 // FA_CodeFamille is the only key column, matching the single-code WHERE clause
                 // used by the loading constructor.

@@ -5,7 +5,7 @@ namespace Pro.Sage
 {
     public class SageObjectNotFoundException : Exception
     {
-        public SageObjectNotFoundException(string table, object[] ids) : base (GetMessage(table, ids))
+        public SageObjectNotFoundException(string table, params object[] ids) : base (GetMessage(table, ids))
         {
             
         }

@@ -6,6 +6,7 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Multi_100.Enums;
 using Multi_100.XSD.Settings.Declarations;
+using DeclarationsSettings = Multi_100.XSD.Settings.Declarations.DeclarationsSettings;
 using Pro.Globalization;
 using Pro.Sage.Data;
 using Multi_100.Classes.Sage;
@@ -77,27 +78,27 @@ namespace Multi_100.Classes
             switch (type)
             {
                 case DeclarationsSettings.DeclarationType.Monthly:
-                    cbPeriod.Items.Add(new DeclarationsSettings.DeclarationPeriodString(Month.JANVIER));
-                    cbPeriod.Items.Add(new DeclarationsSettings.DeclarationPeriodString(Month.FEVRIER));
-                    cbPeriod.Items.Add(new DeclarationsSettings.DeclarationPeriodString(Month.MARS));
-                    cbPeriod.Items.Add(new DeclarationsSettings.DeclarationPeriodString(Month.AVRIL));
-                    cbPeriod.Items.Add(new DeclarationsSettings.DeclarationPeriodString(Month.MAI));
-                    cbPeriod.Items.Add(new DeclarationsSettings.DeclarationPeriodString(Month.JUIN));
-                    cbPeriod.Items.Add(new DeclarationsSettings.DeclarationPeriodString(Month.JUILLET));
-                    cbPeriod.Items.Add(new DeclarationsSettings.DeclarationPeriodString(Month.AOUT));
-                    cbPeriod.Items.Add(new DeclarationsSettings.DeclarationPeriodString(Month.SEPTEMBRE));
-                    cbPeriod.Items.Add(new DeclarationsSettings.DeclarationPeriodString(Month.OCTOBRE));
-                    cbPeriod.Items.Add(new DeclarationsSettings.DeclarationPeriodString(Month.NOVEMBRE));
-                    cbPeriod.Items.Add(new DeclarationsSettings.DeclarationPeriodString(Month.DECEMBRE));
+                    cbPeriod.Items.Add(new DeclarationsSettings.DeclarationPeriodString(Month.January));
+                    cbPeriod.Items.Add(new DeclarationsSettings.DeclarationPeriodString(Month.February));
+                    cbPeriod.Items.Add(new DeclarationsSettings.DeclarationPeriodString(Month.March));
+                    cbPeriod.Items.Add(new DeclarationsSettings.DeclarationPeriodString(Month.April));
+                    cbPeriod.Items.Add(new DeclarationsSettings.DeclarationPeriodString(Month.May));
+                    cbPeriod.Items.Add(new DeclarationsSettings.DeclarationPeriodString(Month.June));
+                    cbPeriod.Items.Add(new DeclarationsSettings.DeclarationPeriodString(Month.July));
+                    cbPeriod.Items.Add(new DeclarationsSettings.DeclarationPeriodString(Month.August));
+                    cbPeriod.Items.Add(new DeclarationsSettings.DeclarationPeriodString(Month.September));
+                    cbPeriod.Items.Add(new DeclarationsSettings.DeclarationPeriodString(Month.October));
+                    cbPeriod.Items.Add(new DeclarationsSettings.DeclarationPeriodString(Month.November));
+                    cbPeriod.Items.Add(new DeclarationsSettings.DeclarationPeriodString(Month.December));
                     start = DateUtils.GetStartOfLastMonth();
                     cbPeriod.SelectedItem = new DeclarationsSettings.DeclarationPeriodString((Month)start.Month);
                     cbPeriod.Enabled = true;
                     break;
                 case DeclarationsSettings.DeclarationType.Quarterly:
-                    cbPeriod.Items.Add(new DeclarationsSettings.DeclarationPeriodString(Quarter.PREMIER_TRIMESTRE));
-                    cbPeriod.Items.Add(new DeclarationsSettings.DeclarationPeriodString(Quarter.SECOND_TRIMESTRE));
-                    cbPeriod.Items.Add(new DeclarationsSettings.DeclarationPeriodString(Quarter.TROISIEME_TRIMESTRE));
-                    cbPeriod.Items.Add(new DeclarationsSettings.DeclarationPeriodString(Quarter.QUATRIEME_TRIMESTRE));
+                    cbPeriod.Items.Add(new DeclarationsSettings.DeclarationPeriodString(Quarter.First));
+                    cbPeriod.Items.Add(new DeclarationsSettings.DeclarationPeriodString(Quarter.Second));
+                    cbPeriod.Items.Add(new DeclarationsSettings.DeclarationPeriodString(Quarter.Third));
+                    cbPeriod.Items.Add(new DeclarationsSettings.DeclarationPeriodString(Quarter.Fourth));
                     start = DateUtils.GetStartOfLastQuarter();
                     cbPeriod.SelectedItem = new DeclarationsSettings.DeclarationPeriodString(
                         DateUtils.GetQuarter((Month)start.Month));
@@ -105,13 +106,13 @@ namespace Multi_100.Classes
                     break;
                 case DeclarationsSettings.DeclarationType.ShortenedQuarterly:
                     cbPeriod.Items.Add(new DeclarationsSettings.DeclarationPeriodString(
-                        ShortenedQuarter.PREMIER_HORS_DELAI_TRIMESTRAL));
+                        ShortenedQuarter.First));
                     cbPeriod.Items.Add(new DeclarationsSettings.DeclarationPeriodString(
-                        ShortenedQuarter.DU_CINQ_AVRIL_AU_CINQ_JUILLET));
+                        ShortenedQuarter.Second));
                     cbPeriod.Items.Add(new DeclarationsSettings.DeclarationPeriodString(
-                        ShortenedQuarter.DU_QUATORZE_JUILLET_AU_CINQ_OCTOBRE));
+                        ShortenedQuarter.Third));
                     cbPeriod.Items.Add(new DeclarationsSettings.DeclarationPeriodString(
-                        ShortenedQuarter.DU_CINQ_OCTOBRE_AU_CINQ_JANVIER));
+                        ShortenedQuarter.Fourth));
                     start = DateUtils.GetStartOfLastShortenedQuarter();
                     cbPeriod.SelectedItem = new DeclarationsSettings.DeclarationPeriodString(
                         DateUtils.GetShortenedQuarter((Month)start.Month));

@@ -1,10 +1,11 @@
 using System;
 using System.Collections.Generic;
 using Multi_100.Classes.Sage;
-using XSD=Multi_100.XSD.Settings.Declarations;
 
 namespace Multi_100.Classes
 {
+    using XSD=Multi_100.XSD.Settings.Declarations;
+
     /// <summary>
     /// Description résumée de QueryBuilder.
     /// </summary>

@@ -10,7 +10,6 @@ using Multi_100.XSD.Settings.Statement.StatementSettings;
 using Multi_100.XSD.Settings.Declarations.VATSettings;
 using Pro;
 using Pro.Events;
-using Multi_100.XSD.Settings.Feeding.CompaniesSettings;
 
 namespace Multi_100.Classes
 {
@@ -105,7 +104,7 @@ namespace Multi_100.Classes
             catch (Exception ex)
             {
                 // An exception stops the remaining steps; only its message reaches ProgressEnd.
-                eReason = EndReason.Error;
+                eReason = EndReason.OnError;
                 reason = ex.Message;
             }
 
@@ -116,9 +115,9 @@ namespace Multi_100.Classes
                 this.OnProgressCanceled(EventArgs.Empty);
                 eReason = EndReason.Canceled;
             }
-            else if (eReason != EndReason.Error)
+            else if (eReason != EndReason.OnError)
             {
-                eReason = EndReason.Completed;
+                eReason = EndReason.Normally;
             }
 
             this.OnProgressEnd(new ProgressEndEventArgs(eReason, reason));

@@ -284,7 +284,7 @@ namespace Multi_100.Classes.COA
                     // When account titles come from a free field, that field must be requested in
                     // the query so GetFreeFieldValue can read it later with the same formatted
                     // name.
-                    fields.Add(new SageField(string.Format(Resources.FreeFieldAccountDescriptionFormat, Properties.Settings.Default.FreeFieldAccountDescription, this._coaSettings.Language), SageDbType.NVarChar));
+                    fields.Add(new SageField(string.Format(Resources.FreeFieldAccountDescriptionFormat, Properties.Settings.Default.FreeFieldAccountDescription, this._coaSettings.Language), SageDbType.VarChar));
                     comptes = SageObjectFileCollection<Multi_100.Classes.Sage.F_COMPTEG>.GetAll(this._sageConn, fields);
                 }
                 else

@@ -58,8 +58,8 @@ namespace Multi_100.Classes.COA
       // start 1 March with EC_Jour 5 gives 5 March. Both bounds are inclusive.
       commandWhere += " AND (T.JM_Date + T.EC_Jour - 1) BETWEEN @start AND @stop";
       List<SageParameter> parameters = new List<SageParameter>();
-      parameters.Add(new SageParameter("@start", SageDbType.Date, start));
-      parameters.Add(new SageParameter("@stop", SageDbType.Date, stop));
+      parameters.Add(new SageParameter("@start", SageDbType.DateTime, start));
+      parameters.Add(new SageParameter("@stop", SageDbType.DateTime, stop));
       _ecritures = SageObjectFileCollection<Sage.F_ECRITUREC>.GetByWhere(sageConn, commandWhere, parameters);
     }
 
@@ -99,8 +99,8 @@ namespace Multi_100.Classes.COA
       }
       commandWhere += " AND (T.JM_Date + T.EC_Jour - 1) BETWEEN @start AND @stop";
       List<SageParameter> sageParameters = new List<SageParameter>();
-      sageParameters.Add(new SageParameter("@start", SageDbType.Date, start));
-      sageParameters.Add(new SageParameter("@stop", SageDbType.Date, stop));
+      sageParameters.Add(new SageParameter("@start", SageDbType.DateTime, start));
+      sageParameters.Add(new SageParameter("@stop", SageDbType.DateTime, stop));
       // The grouping clause is appended after all filters so it follows the WHERE conditions; each
       // result row is one account with its net signed total.
       commandWhere += " GROUP BY T.CG_Num";

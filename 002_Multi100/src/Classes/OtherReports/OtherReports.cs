@@ -131,7 +131,7 @@ namespace Multi_100.Classes.OtherReports
             else
             {
                 List<SageParameter> sageParameter = new List<SageParameter>();
-                sageParameter.Add(new SageParameter("@N_DeviseCompte", SageDbType.IGNORE_TYPE, _dossier.N_DeviseCompte));
+                sageParameter.Add(new SageParameter("@N_DeviseCompte", SageDbType.SmallInt, _dossier.N_DeviseCompte));
                 // With no currency given, the dossier's account currency is looked up by index.
                 // The indexer throws if nothing matches.
                 _devise = P_DEVISE.GetByWhere(_sageConn, "WHERE cbIndice = @N_DeviseCompte", sageParameter)[0];
@@ -362,7 +362,7 @@ namespace Multi_100.Classes.OtherReports
                     List<SageField> fields = new List<SageField>();
                     // The free-field column is added to the account query so that
                     // GetDetailAccounts can read the description in the report language.
-                    fields.Add(new SageField(string.Format(Properties.Resources.FreeFieldAccountDescriptionFormat, Properties.Settings.Default.FreeFieldAccountDescription, _otherReportsSettings.Language), SageDbType.IGNORE_TYPE));                    
+                    fields.Add(new SageField(string.Format(Properties.Resources.FreeFieldAccountDescriptionFormat, Properties.Settings.Default.FreeFieldAccountDescription, _otherReportsSettings.Language), SageDbType.VarChar));                    
                     comptes = F_COMPTEG.GetAll(_sageConn, fields);
                 }
                 else

@@ -145,12 +145,12 @@ namespace Multi_100.Classes.Sage
       // loaded.
       Fields.Add("IM_Code", new SageField("IM_Code", SageDbType.Char, string.Empty));
       Fields.Add("CE_Date", new SageField("CE_Date", SageDbType.SmallDateTime, null));
-      Fields.Add("CE_Quantite", new SageField("CE_Quantite", SageDbType.Double, null));
-      Fields.Add("CE_ValCess", new SageField("CE_ValCess", SageDbType.Double, null));
-      Fields.Add("CE_Taux", new SageField("CE_Taux", SageDbType.Double, null));
-      Fields.Add("CE_TVA", new SageField("CE_TVA", SageDbType.Double, null));
+      Fields.Add("CE_Quantite", new SageField("CE_Quantite", SageDbType.Numeric, null));
+      Fields.Add("CE_ValCess", new SageField("CE_ValCess", SageDbType.Numeric, null));
+      Fields.Add("CE_Taux", new SageField("CE_Taux", SageDbType.Numeric, null));
+      Fields.Add("CE_TVA", new SageField("CE_TVA", SageDbType.Numeric, null));
       Fields.Add("CE_No", new SageField("CE_No", SageDbType.Int, null));
-      Fields.Add("CE_Cloture", new SageField("CE_Cloture", SageDbType.TinyInt, null));
+      Fields.Add("CE_Cloture", new SageField("CE_Cloture", SageDbType.SmallInt, null));
       // CE_No is the sole key, matching the WHERE CE_No=@CE_No lookup used by the loading
       // constructor.
       this.Key.Add("CE_No");

@@ -56,7 +56,7 @@ namespace Multi_100.Classes.Sage
         {
             //Save the key parameters
             List<SageParameter> parameters = new List<SageParameter>();
-            parameters.Add(new SageParameter("@EC_No", SageDbType.Integer, EC_No));
+            parameters.Add(new SageParameter("@EC_No", SageDbType.Int, EC_No));
 
             //Call SageObjectFileCollection to retrieve the list
             List<F_ECRITUREC> list = SageObjectFileCollection<F_ECRITUREC>.GetByWhere(sageConn, sageTran, "WHERE EC_No=@EC_No", parameters, freeFields);
@@ -296,15 +296,15 @@ namespace Multi_100.Classes.Sage
         private void CreateFields()
         {
             Fields.Add("JO_Num", new SageField("JO_Num", SageDbType.Char, string.Empty));
-            Fields.Add("EC_No", new SageField("EC_No", SageDbType.Integer, 0));
-            Fields.Add("JM_Date", new SageField("JM_Date", SageDbType.Date, DateTime.MinValue));
+            Fields.Add("EC_No", new SageField("EC_No", SageDbType.Int, 0));
+            Fields.Add("JM_Date", new SageField("JM_Date", SageDbType.DateTime, DateTime.MinValue));
             Fields.Add("EC_Jour", new SageField("EC_Jour", SageDbType.SmallInt, null));
             Fields.Add("EC_Piece", new SageField("EC_Piece", SageDbType.Char, null));
             Fields.Add("CG_Num", new SageField("CG_Num", SageDbType.Char, string.Empty));
             Fields.Add("CT_Num", new SageField("CT_Num", SageDbType.Char, null));
             Fields.Add("EC_Sens", new SageField("EC_Sens", SageDbType.SmallInt, null));
             // Declared as Float in the database but exposed as decimal? by EC_Montant.
-            Fields.Add("EC_Montant", new SageField("EC_Montant", SageDbType.Float, null));
+            Fields.Add("EC_Montant", new SageField("EC_Montant", SageDbType.Numeric, null));
             Fields.Add("CT_NumCont", new SageField("CT_NumCont", SageDbType.Char, null));
             Fields.Add("TA_Code", new SageField("TA_Code", SageDbType.Char, null));
             Fields.Add("EC_Norme", new SageField("EC_Norme", SageDbType.SmallInt, null));

@@ -137,7 +137,7 @@ namespace Multi_100.Classes.Sage
         {
             Fields.Add("JO_Num", new SageField("JO_Num", SageDbType.Char, string.Empty));
             Fields.Add("JO_Intitule", new SageField("JO_Intitule", SageDbType.Char));
-            Fields.Add("JO_Type", new SageField("JO_Type", SageDbType.TinyInt));
+            Fields.Add("JO_Type", new SageField("JO_Type", SageDbType.SmallInt));
 
             // JO_Num is the only key column, and lookups and updates identify the row by it.
             Key.Add("JO_Num");

@@ -141,33 +141,33 @@ namespace Multi_100.Classes.Sage
         /// </summary>
         private void CreateFields()
         {
-            this.Fields.Add("D_RaisonSoc", new Pro.Sage.Data.SageField("D_RaisonSoc", Pro.Sage.Data.SageDbType.Memo, null));
-            this.Fields.Add("D_Profession", new Pro.Sage.Data.SageField("D_Profession", Pro.Sage.Data.SageDbType.Memo, null));
-            this.Fields.Add("D_Adresse", new Pro.Sage.Data.SageField("D_Adresse", Pro.Sage.Data.SageDbType.Memo, null));
-            this.Fields.Add("D_Complement", new Pro.Sage.Data.SageField("D_Complement", Pro.Sage.Data.SageDbType.Memo, null));
-            this.Fields.Add("D_CodePostal", new Pro.Sage.Data.SageField("D_CodePostal", Pro.Sage.Data.SageDbType.Memo, null));
-            this.Fields.Add("D_Ville", new Pro.Sage.Data.SageField("D_Ville", Pro.Sage.Data.SageDbType.Memo, null));
-            this.Fields.Add("D_CodeRegion", new Pro.Sage.Data.SageField("D_CodeRegion", Pro.Sage.Data.SageDbType.Memo, null));
-            this.Fields.Add("D_Pays", new Pro.Sage.Data.SageField("D_Pays", Pro.Sage.Data.SageDbType.Memo, null));
-            this.Fields.Add("D_Commentaire", new Pro.Sage.Data.SageField("D_Commentaire", Pro.Sage.Data.SageDbType.Memo, null));
-            this.Fields.Add("D_Siret", new Pro.Sage.Data.SageField("D_Siret", Pro.Sage.Data.SageDbType.Memo, null));
-            this.Fields.Add("D_Ape", new Pro.Sage.Data.SageField("D_Ape", Pro.Sage.Data.SageDbType.Memo, null));
-            this.Fields.Add("D_Identifiant", new Pro.Sage.Data.SageField("D_Identifiant", Pro.Sage.Data.SageDbType.Memo, null));
-            this.Fields.Add("D_DebutExo01", new Pro.Sage.Data.SageField("D_DebutExo01", Pro.Sage.Data.SageDbType.Date, null));
-            this.Fields.Add("D_DebutExo02", new Pro.Sage.Data.SageField("D_DebutExo02", Pro.Sage.Data.SageDbType.Date, null));
-            this.Fields.Add("D_DebutExo03", new Pro.Sage.Data.SageField("D_DebutExo03", Pro.Sage.Data.SageDbType.Date, null));
-            this.Fields.Add("D_DebutExo04", new Pro.Sage.Data.SageField("D_DebutExo04", Pro.Sage.Data.SageDbType.Date, null));
-            this.Fields.Add("D_DebutExo05", new Pro.Sage.Data.SageField("D_DebutExo05", Pro.Sage.Data.SageDbType.Date, null));
-            this.Fields.Add("D_FinExo01", new Pro.Sage.Data.SageField("D_FinExo01", Pro.Sage.Data.SageDbType.Date, null));
-            this.Fields.Add("D_FinExo02", new Pro.Sage.Data.SageField("D_FinExo02", Pro.Sage.Data.SageDbType.Date, null));
-            this.Fields.Add("D_FinExo03", new Pro.Sage.Data.SageField("D_FinExo03", Pro.Sage.Data.SageDbType.Date, null));
-            this.Fields.Add("D_FinExo04", new Pro.Sage.Data.SageField("D_FinExo04", Pro.Sage.Data.SageDbType.Date, null));
-            this.Fields.Add("D_FinExo05", new Pro.Sage.Data.SageField("D_FinExo05", Pro.Sage.Data.SageDbType.Date, null));
-            this.Fields.Add("N_DeviseCompte", new Pro.Sage.Data.SageField("N_DeviseCompte", Pro.Sage.Data.SageDbType.Short, null));
-            this.Fields.Add("D_Telephone", new Pro.Sage.Data.SageField("D_Telephone", Pro.Sage.Data.SageDbType.Memo, null));
-            this.Fields.Add("D_Telecopie", new Pro.Sage.Data.SageField("D_Telecopie", Pro.Sage.Data.SageDbType.Memo, null));
-            this.Fields.Add("D_EMailSoc", new Pro.Sage.Data.SageField("D_EMailSoc", Pro.Sage.Data.SageDbType.Memo, null));
-            this.Fields.Add("D_Site", new Pro.Sage.Data.SageField("D_Site", Pro.Sage.Data.SageDbType.Memo, null));
+            this.Fields.Add("D_RaisonSoc", new Pro.Sage.Data.SageField("D_RaisonSoc", Pro.Sage.Data.SageDbType.VarChar, null));
+            this.Fields.Add("D_Profession", new Pro.Sage.Data.SageField("D_Profession", Pro.Sage.Data.SageDbType.VarChar, null));
+            this.Fields.Add("D_Adresse", new Pro.Sage.Data.SageField("D_Adresse", Pro.Sage.Data.SageDbType.VarChar, null));
+            this.Fields.Add("D_Complement", new Pro.Sage.Data.SageField("D_Complement", Pro.Sage.Data.SageDbType.VarChar, null));
+            this.Fields.Add("D_CodePostal", new Pro.Sage.Data.SageField("D_CodePostal", Pro.Sage.Data.SageDbType.VarChar, null));
+            this.Fields.Add("D_Ville", new Pro.Sage.Data.SageField("D_Ville", Pro.Sage.Data.SageDbType.VarChar, null));
+            this.Fields.Add("D_CodeRegion", new Pro.Sage.Data.SageField("D_CodeRegion", Pro.Sage.Data.SageDbType.VarChar, null));
+            this.Fields.Add("D_Pays", new Pro.Sage.Data.SageField("D_Pays", Pro.Sage.Data.SageDbType.VarChar, null));
+            this.Fields.Add("D_Commentaire", new Pro.Sage.Data.SageField("D_Commentaire", Pro.Sage.Data.SageDbType.VarChar, null));
+            this.Fields.Add("D_Siret", new Pro.Sage.Data.SageField("D_Siret", Pro.Sage.Data.SageDbType.VarChar, null));
+            this.Fields.Add("D_Ape", new Pro.Sage.Data.SageField("D_Ape", Pro.Sage.Data.SageDbType.VarChar, null));
+            this.Fields.Add("D_Identifiant", new Pro.Sage.Data.SageField("D_Identifiant", Pro.Sage.Data.SageDbType.VarChar, null));
+            this.Fields.Add("D_DebutExo01", new Pro.Sage.Data.SageField("D_DebutExo01", Pro.Sage.Data.SageDbType.DateTime, null));
+            this.Fields.Add("D_DebutExo02", new Pro.Sage.Data.SageField("D_DebutExo02", Pro.Sage.Data.SageDbType.DateTime, null));
+            this.Fields.Add("D_DebutExo03", new Pro.Sage.Data.SageField("D_DebutExo03", Pro.Sage.Data.SageDbType.DateTime, null));
+            this.Fields.Add("D_DebutExo04", new Pro.Sage.Data.SageField("D_DebutExo04", Pro.Sage.Data.SageDbType.DateTime, null));
+            this.Fields.Add("D_DebutExo05", new Pro.Sage.Data.SageField("D_DebutExo05", Pro.Sage.Data.SageDbType.DateTime, null));
+            this.Fields.Add("D_FinExo01", new Pro.Sage.Data.SageField("D_FinExo01", Pro.Sage.Data.SageDbType.DateTime, null));
+            this.Fields.Add("D_FinExo02", new Pro.Sage.Data.SageField("D_FinExo02", Pro.Sage.Data.SageDbType.DateTime, null));
+            this.Fields.Add("D_FinExo03", new Pro.Sage.Data.SageField("D_FinExo03", Pro.Sage.Data.SageDbType.DateTime, null));
+            this.Fields.Add("D_FinExo04", new Pro.Sage.Data.SageField("D_FinExo04", Pro.Sage.Data.SageDbType.DateTime, null));
+            this.Fields.Add("D_FinExo05", new Pro.Sage.Data.SageField("D_FinExo05", Pro.Sage.Data.SageDbType.DateTime, null));
+            this.Fields.Add("N_DeviseCompte", new Pro.Sage.Data.SageField("N_DeviseCompte", Pro.Sage.Data.SageDbType.SmallInt, null));
+            this.Fields.Add("D_Telephone", new Pro.Sage.Data.SageField("D_Telephone", Pro.Sage.Data.SageDbType.VarChar, null));
+            this.Fields.Add("D_Telecopie", new Pro.Sage.Data.SageField("D_Telecopie", Pro.Sage.Data.SageDbType.VarChar, null));
+            this.Fields.Add("D_EMailSoc", new Pro.Sage.Data.SageField("D_EMailSoc", Pro.Sage.Data.SageDbType.VarChar, null));
+            this.Fields.Add("D_Site", new Pro.Sage.Data.SageField("D_Site", Pro.Sage.Data.SageDbType.VarChar, null));
         }
 
         /// <summary>

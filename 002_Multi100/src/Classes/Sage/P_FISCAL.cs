@@ -33,7 +33,7 @@ namespace Multi_100.Classes.Sage
         /// </summary>
         private void CreateFields()
         {
-            Fields.Add("F_NoDossier", new SageField("F_NoDossier", SageDbType.VARCHAR, null));
+            Fields.Add("F_NoDossier", new SageField("F_NoDossier", SageDbType.VarChar, null));
         }
 
         ///<exclude/>

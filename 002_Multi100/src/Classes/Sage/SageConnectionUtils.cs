@@ -47,13 +47,13 @@ namespace Multi_100.Classes.Sage
                 }
             }
             string connectionString;
-            if (sageConnType == SageConnectionType.Odbc)
+            if (sageConnType == SageConnectionType.ODBC)
             {
                 connectionString = "Dsn={0};uid={1};pwd={2}";
                 SageOdbcDataSourceManager odbcDataSourceManager = new SageOdbcDataSourceManager();
                 string dsn;
-                // The temp flag picks the DSN name from settings, yet the DSN configured and used
-                // below is always Multi100DSNString.
+                // The temp flag picks the DSN name from settings, so a connection test does not
+                // repoint the DSN of the open file.
                 if (!temp)
                 {
                     dsn = Multi_100.Properties.Settings.Default.Multi100DSNString;
@@ -68,15 +68,15 @@ namespace Multi_100.Classes.Sage
                 if (Program.IsPackPlus && File.Exists(fileNameImmo))
                 {
                     odbcDriver = "SAGE Immobilisations 100";
-                    odbcDataSourceManager.ConfigSageUserDsn(odbcDriver, Multi_100.Properties.Settings.Default.Multi100DSNString, fileNameImmo, fileNameCpta);
+                    odbcDataSourceManager.ConfigSageUserDsn(odbcDriver, dsn, fileNameImmo, fileNameCpta);
                 }
                 else
                 {
-                    odbcDataSourceManager.ConfigSageUserDsn(odbcDriver, Multi_100.Properties.Settings.Default.Multi100DSNString, fileNameCpta);
+                    odbcDataSourceManager.ConfigSageUserDsn(odbcDriver, dsn, fileNameCpta);
                 }
                 // Login and password go straight into the ODBC connection string, so the driver
                 // does the check.
-                connectionString = String.Format(connectionString, Multi_100.Properties.Settings.Default.Multi100DSNString, login, pwd);
+                connectionString = String.Format(connectionString, dsn, login, pwd);
             }
             else
             {
@@ -88,11 +88,11 @@ namespace Multi_100.Classes.Sage
                 // file.
                 if (String.IsNullOrEmpty(fileNameImmo))
                 {
-                    mainFile = new SageFile(fileNameCpta, SageFileType.Cpta);
+                    mainFile = new SageFile(fileNameCpta, SageFileType.CPTA);
                 }
                 else
                 {
-                    mainFile = new SageFile(fileNameImmo, SageFileType.Immo);
+                    mainFile = new SageFile(fileNameImmo, SageFileType.IMMO);
                 }
                 mainFile.Load();
                 // A file with no SQL server value cannot name a server, so it is rejected before
@@ -111,7 +111,7 @@ namespace Multi_100.Classes.Sage
                 connection = new SageConnection(sageConnType, connectionString);
                 connection.Open();
                 // SQL Server - test pwd exists
-                if (sageConnType != SageConnectionType.Odbc)
+                if (sageConnType != SageConnectionType.ODBC)
                 {
                     // Version 1 reads the F_PROTCPTA table with PR_ columns; every other value
                     // reads F_PROTECTIONCPTA with PROT_ columns.
@@ -120,10 +120,10 @@ namespace Multi_100.Classes.Sage
                         case 1:
                             const string whereOld = @"WHERE PR_Nom=@PR_Nom AND PR_Pwd=@PR_Pwd";
                             List<SageParameter> oldParameters = new List<SageParameter>();
-                            oldParameters.Add(new SageParameter(@"@PR_Nom", SageDbType.String, login));
+                            oldParameters.Add(new SageParameter(@"@PR_Nom", SageDbType.VarChar, login));
                             // The stored password is compared in SageCrypto-encrypted form, so the
                             // typed password is encrypted before matching.
-                            oldParameters.Add(new SageParameter(@"@PR_Pwd", SageDbType.String, SageCrypto.Encrypt(pwd)));
+                            oldParameters.Add(new SageParameter(@"@PR_Pwd", SageDbType.VarChar, SageCrypto.Encrypt(pwd)));
                             var resultOld = SageObjectFileCollection<F_PROTCPTA>.GetByWhere(connection, whereOld, oldParameters);
                             // No matching user row means a bad login, even though the connection
                             // itself opened.
@@ -135,8 +135,8 @@ namespace Multi_100.Classes.Sage
                         default:
                             const string whereNew = @"WHERE PROT_User=@PROT_User AND PROT_Pwd=@PROT_Pwd";
                             List<SageParameter> newParameters = new List<SageParameter>();
-                            newParameters.Add(new SageParameter(@"@PROT_User", SageDbType.String, login));
-                            newParameters.Add(new SageParameter(@"@PROT_Pwd", SageDbType.String, SageCrypto.Encrypt(pwd)));
+                            newParameters.Add(new SageParameter(@"@PROT_User", SageDbType.VarChar, login));
+                            newParameters.Add(new SageParameter(@"@PROT_Pwd", SageDbType.VarChar, SageCrypto.Encrypt(pwd)));
                             var resultNew = SageObjectFileCollection<F_PROTECTIONCPTA>.GetByWhere(connection, whereNew, newParameters);
                             if (resultNew.Count == 0)
                             {

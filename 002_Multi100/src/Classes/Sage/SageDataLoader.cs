@@ -52,7 +52,7 @@ namespace Multi_100.Classes.Sage
                             break;
                         case LoadId.Devise:
                             List<SageParameter> sageParametersWhere = new List<SageParameter>();
-                            sageParametersWhere.Add(new SageParameter("@N_DeviseCompte", SageDbType.LONG, Program.Dossier.N_DeviseCompte));
+                            sageParametersWhere.Add(new SageParameter("@N_DeviseCompte", SageDbType.Int, Program.Dossier.N_DeviseCompte));
                             Program.Devise = SageObjectParameterCollection<P_DEVISE>.GetByWhere(Program.SageConnection, "WHERE cbIndice = @N_DeviseCompte", sageParametersWhere)[0];
                             break;
                         case LoadId.Fiscal:
@@ -81,7 +81,7 @@ namespace Multi_100.Classes.Sage
             {
                 // The loop stops at the first failure. Program fields already loaded keep their
                 // values.
-                endReason = EndReason.Exception;
+                endReason = EndReason.OnError;
                 exceptionMessage = ex.Message;
             }
 
@@ -92,8 +92,8 @@ namespace Multi_100.Classes.Sage
                 OnProgressCanceled(new EventArgs());
                 endReason = EndReason.Canceled;
             }
-            else if (endReason != EndReason.Exception)
-                endReason = EndReason.Completed;
+            else if (endReason != EndReason.OnError)
+                endReason = EndReason.Normally;
 
             OnProgressEnd(new ProgressEndEventArgs(endReason, exceptionMessage));
         }

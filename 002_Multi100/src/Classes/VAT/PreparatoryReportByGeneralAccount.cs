@@ -88,8 +88,8 @@ namespace Multi_100.Classes.VAT
         {
             // Get the list of the eligible entries
             List<SageParameter> sageParametersWhere = new List<SageParameter>();
-            sageParametersWhere.Add(new SageParameter("@start", SageDbType.DATETIME, _start));
-            sageParametersWhere.Add(new SageParameter("@stop", SageDbType.DATETIME, _stop));
+            sageParametersWhere.Add(new SageParameter("@start", SageDbType.DateTime, _start));
+            sageParametersWhere.Add(new SageParameter("@stop", SageDbType.DateTime, _stop));
             // Journal types 0 to 2 are always included. Types 3 and 4 are appended only when their
             // flags are set, and the IN list is closed further down.
             String _WHERE_Request = ", F_JOURNAUX J WHERE T.JO_Num = J.JO_Num AND J.JO_Type IN (0, 1, 2";

@@ -12,6 +12,7 @@ using Infragistics.Documents.Excel;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
 using Pro.Sage;
 using Multi_100.XSD.Settings.Declarations;
+using DeclarationType = Multi_100.XSD.Settings.Declarations.DeclarationsSettings.DeclarationType;
 
 namespace Multi_100.Classes.VAT
 {

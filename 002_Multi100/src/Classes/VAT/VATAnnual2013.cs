@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Multi_100.XSD;
 using Multi_100.XSD.Settings.Declarations;
+using DeclarationsSettings = Multi_100.XSD.Settings.Declarations.DeclarationsSettings;
 using Multi_100.XSD.VATDeclarations_v2_0;
 using Multi_100.XSD.Settings.Declarations.VATSettings;
 using Multi_100.Classes.Sage;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Pro.Sage.Data;
 using System.Collections.Specialized;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using Multi_100.Classes.Sage;
 using Multi_100.XSD.Settings.Declarations.VATSettings;
 using Multi_100.Properties;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Multi_100.Classes.Sage;
 using Pro.Sage.Data;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using Multi_100.XSD.Settings.Declarations.VATSettings;
 using Multi_100.Properties;
 using Multi_100.Enums;

@@ -101,7 +101,7 @@ namespace Multi_100.Classes.VAT
 
             // The flag is reset here, so a Cancel made before Search starts has no effect.
             _cancel = false;
-            EndReason endReason = EndReason.Successful;
+            EndReason endReason = EndReason.Normally;
             string endMessage = null;
 
             try
@@ -193,7 +193,7 @@ namespace Multi_100.Classes.VAT
             }
             catch (Exception ex)
             {
-                endReason = EndReason.Failed;
+                endReason = EndReason.OnError;
                 endMessage = ex.Message;
             }
 
@@ -203,8 +203,8 @@ namespace Multi_100.Classes.VAT
                 OnProgressCanceled(new EventArgs());
                 endReason = EndReason.Canceled;
             }
-            else if (endReason != EndReason.Failed)
-                endReason = EndReason.Successful;
+            else if (endReason != EndReason.OnError)
+                endReason = EndReason.Normally;
 
             OnProgressEnd(new ProgressEndEventArgs(endReason, endMessage));
         }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Multi_100.Classes.Sage;
 using Multi_100.XSD.Settings.Declarations;
+using DeclarationsSettings = Multi_100.XSD.Settings.Declarations.DeclarationsSettings;
 using Multi_100.XSD.VATDeclarations_v2_0;
 using Multi_100.Properties;
 using Pro.Sage.Data;
@@ -386,8 +387,8 @@ namespace Multi_100.Classes.VAT
 			// Remarque : tous les formatages touchant à l'affichage doivent se faire au niveau de la Vue.
 			string where = "WHERE IM_DateAcq BETWEEN @start AND @stop";
 			List<SageParameter> parameters = new List<SageParameter>();
-			parameters.Add(new SageParameter("@start", SageDbType.Date, Start));
-			parameters.Add(new SageParameter("@stop", SageDbType.Date, Stop));
+			parameters.Add(new SageParameter("@start", SageDbType.DateTime, Start));
+			parameters.Add(new SageParameter("@stop", SageDbType.DateTime, Stop));
 			List<F_IMMOBILISATION> immoList = SageObjectFileCollection<F_IMMOBILISATION>.GetByWhere(SageConnection, where, parameters, F_IMMOBILISATION.GetFreeFields());
 
 			foreach (F_IMMOBILISATION immo in immoList)
@@ -425,8 +426,8 @@ namespace Multi_100.Classes.VAT
 			whereAmortizationList += "AND DO_TypeAmo = 0";
 			string whereClearingList = "WHERE CE_Date BETWEEN @start AND @stop ";
 			List<SageParameter> parameters = new List<SageParameter>();
-			parameters.Add(new SageParameter("@start", SageDbType.Date, Start));
-			parameters.Add(new SageParameter("@stop", SageDbType.Date, Stop));
+			parameters.Add(new SageParameter("@start", SageDbType.DateTime, Start));
+			parameters.Add(new SageParameter("@stop", SageDbType.DateTime, Stop));
 			List<F_DOTATION> depreciationList = SageObjectFileCollection<F_DOTATION>.GetByWhere(SageConnection, whereAmortizationList, parameters);
 			List<F_CESSION> clearingList = SageObjectFileCollection<F_CESSION>.GetByWhere(SageConnection, whereClearingList, parameters);
 			foreach (F_DOTATION depreciation in depreciationList)

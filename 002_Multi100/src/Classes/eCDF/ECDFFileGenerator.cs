@@ -333,7 +333,7 @@ namespace Multi_100.Classes.eCDF
             _cancel = false;
             _exception = null;
 
-            EndReason reason = EndReason.ProceededSuccessfully;
+            EndReason reason = EndReason.Normally;
 
             string exeptionMsg = null;
             bool isException = false;
@@ -476,7 +476,7 @@ namespace Multi_100.Classes.eCDF
 
             if (isException)
             {
-                reason = EndReason.ProceededWithError;
+                reason = EndReason.OnError;
                 // A failure can happen while a connection opened here is still open. It is closed
                 // so the file is not left locked. The shared connection is never touched.
                 if (createConnection && sageConn != null && sageConn.State == System.Data.ConnectionState.Open)
@@ -492,11 +492,11 @@ namespace Multi_100.Classes.eCDF
             if (_cancel)
             {
                 this.OnProgressCanceled(new EventArgs());
-                reason = EndReason.ProceededCancelled;
+                reason = EndReason.Canceled;
             }
-            else if (reason != EndReason.ProceededWithError)
+            else if (reason != EndReason.OnError)
             {
-                reason = EndReason.ProceededSuccessfully;
+                reason = EndReason.Normally;
             }
             
 

@@ -1,5 +1,7 @@
 using Multi_100.XSD.Settings.Balance;
 using Multi_100.XSD.Settings.Statement;
+using BalanceSettings = Multi_100.XSD.Settings.Balance.BalanceSettings;
+using StatementSettings = Multi_100.XSD.Settings.Statement.StatementSettings;
 
 namespace Multi_100.Classes.eCDF
 {

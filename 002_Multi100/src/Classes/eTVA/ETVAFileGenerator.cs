@@ -101,7 +101,7 @@ namespace Multi_100.Classes.eTVA
             _cancel = false;
 
             _exception = null;
-            EndReason endReason = EndReason.Completed;
+            EndReason endReason = EndReason.Normally;
 
             string exceptionMessage = null;
             bool errorOccured = false;
@@ -251,7 +251,7 @@ namespace Multi_100.Classes.eTVA
 
             if (errorOccured)
             {
-                endReason = EndReason.Error;
+                endReason = EndReason.OnError;
 
                 // The error may have occurred mid-company, so the connection opened for that
                 // company is closed here. loadSageConn reflects only the company being processed
@@ -272,13 +272,13 @@ namespace Multi_100.Classes.eTVA
             if (_cancel)
             {
                 OnProgressCanceled(new EventArgs());
-                endReason = EndReason.Cancelled;
+                endReason = EndReason.Canceled;
             }
             else
             {
-                if (endReason != EndReason.Error)
+                if (endReason != EndReason.OnError)
                 {
-                    endReason = EndReason.Completed;
+                    endReason = EndReason.Normally;
                 }
             }
 

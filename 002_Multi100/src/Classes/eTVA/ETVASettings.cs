@@ -1,5 +1,6 @@
 using System;
 using Multi_100.XSD.Settings.Declarations;
+using DeclarationsSettings = Multi_100.XSD.Settings.Declarations.DeclarationsSettings;
 using Multi_100.Classes.VAT;
 
 namespace Multi_100.Classes.eTVA

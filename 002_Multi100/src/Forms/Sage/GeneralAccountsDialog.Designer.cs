@@ -3,7 +3,7 @@ using Multi_100.Enums;
 using Multi_100.Properties;
 using System;
 using System.Collections.Generic;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using System.Windows.Forms;
 
 namespace Multi_100.Forms.Sage

@@ -4,7 +4,7 @@ using Multi_100.Properties;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using System.Windows.Forms;
 
 namespace Multi_100.Forms.Sage

@@ -4,7 +4,7 @@ using System.Collections.Specialized;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Pro;

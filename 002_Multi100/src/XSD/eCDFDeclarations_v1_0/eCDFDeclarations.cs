@@ -597,7 +597,7 @@ namespace Multi_100.XSD.eCDFDeclarations_v1_0 {
 
         public string DeclarationTypeString {
             get {
-                return (new DeclarationTypeString(this.type)).Title;
+                return (new Multi_100.XSD.eCDFDeclarations_v1_1.DeclarationTypeString(this.type)).Title;
             }
         }
 

@@ -388,16 +388,16 @@ namespace Multi_100.XSD.Settings.Declarations.DeclarationsSettings {
 
         private void InitializeTitle(Pro.Globalization.Quarter quarter) {
             switch (quarter) {
-                case Pro.Globalization.Quarter.FirstQuarter:
+                case Pro.Globalization.Quarter.First:
                     Title = Multi_100.Properties.Resources.DeclarationPeriodFirstQuarterString;
                     break;
-                case Pro.Globalization.Quarter.SecondQuarter:
+                case Pro.Globalization.Quarter.Second:
                     Title = Multi_100.Properties.Resources.DeclarationPeriodSecondQuarterString;
                     break;
-                case Pro.Globalization.Quarter.ThirdQuarter:
+                case Pro.Globalization.Quarter.Third:
                     Title = Multi_100.Properties.Resources.DeclarationPeriodThirdQuarterString;
                     break;
-                case Pro.Globalization.Quarter.FourthQuarter:
+                case Pro.Globalization.Quarter.Fourth:
                     Title = Multi_100.Properties.Resources.DeclarationPeriodFourthQuarterString;
                     break;
             }
@@ -405,16 +405,16 @@ namespace Multi_100.XSD.Settings.Declarations.DeclarationsSettings {
 
         private void InitializeTitle(Pro.Globalization.ShortenedQuarter shortenedQuarter) {
             switch (shortenedQuarter) {
-                case Pro.Globalization.ShortenedQuarter.FirstShortenedQuarter:
+                case Pro.Globalization.ShortenedQuarter.First:
                     Title = Multi_100.Properties.Resources.DeclarationPeriodFirstShortenedQuarterString;
                     break;
-                case Pro.Globalization.ShortenedQuarter.SecondShortenedQuarter:
+                case Pro.Globalization.ShortenedQuarter.Second:
                     Title = Multi_100.Properties.Resources.DeclarationPeriodSecondShortenedQuarterString;
                     break;
-                case Pro.Globalization.ShortenedQuarter.ThirdShortenedQuarter:
+                case Pro.Globalization.ShortenedQuarter.Third:
                     Title = Multi_100.Properties.Resources.DeclarationPeriodThirdShortenedQuarterString;
                     break;
-                case Pro.Globalization.ShortenedQuarter.FourthShortenedQuarter:
+                case Pro.Globalization.ShortenedQuarter.Fourth:
                     Title = Multi_100.Properties.Resources.DeclarationPeriodFourthShortenedQuarterString;
                     break;
             }

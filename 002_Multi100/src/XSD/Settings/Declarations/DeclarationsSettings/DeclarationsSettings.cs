@@ -28,7 +28,7 @@ namespace Multi_100.XSD.Settings.Declarations.DeclarationsSettings
             // Serializer
             XmlSerializer<DeclarationsSettings> serializer = new XmlSerializer<DeclarationsSettings>();
             // Get the full path
-            string filePath = PathUtils.GetFullPath(Settings.Default.SettingsPath + "\\" + Settings.Default.DeclarationsFolderName + "\\" + Settings.Default.DeclarationsSettingsFileName);
+            string filePath = PathUtils.GetFullPath(Properties.Settings.Default.SettingsPath + "\\" + Properties.Settings.Default.DeclarationsFolderName + "\\" + Properties.Settings.Default.DeclarationsSettingsFileName);
             // If the file doesn't exist
             if (!File.Exists(filePath))
             {

@@ -82,7 +82,7 @@ namespace Multi_100.XSD.Settings.eCDF.IdentificationSettings
             // Serializer
             XmlSerializer<IdentificationSettings> serializer = new XmlSerializer<IdentificationSettings>();
             // Get the full path to the eCDF settings file
-            string filePath = PathUtils.GetFullPath(Settings.Default.SettingsPath + "\\" + Settings.Default.ECDFFolderName + "\\" + Settings.Default.IdentificationSettingsFileName);
+            string filePath = PathUtils.GetFullPath(Properties.Settings.Default.SettingsPath + "\\" + Properties.Settings.Default.ECDFFolderName + "\\" + Properties.Settings.Default.IdentificationSettingsFileName);
             // If the file doesn't exists
             if (!File.Exists(filePath))
             {
@@ -117,7 +117,7 @@ namespace Multi_100.XSD.Settings.eCDF.IdentificationSettings
         {
             XmlSerializer<IdentificationSettings> serializer = new XmlSerializer<IdentificationSettings>();
             // Get the full path to the eCDF settings file
-            string filePath = PathUtils.GetFullPath(Settings.Default.SettingsPath + "\\" + Settings.Default.ECDFFolderName + "\\" + Settings.Default.IdentificationSettingsFileName);
+            string filePath = PathUtils.GetFullPath(Properties.Settings.Default.SettingsPath + "\\" + Properties.Settings.Default.ECDFFolderName + "\\" + Properties.Settings.Default.IdentificationSettingsFileName);
             // Make sure the destination folder exists
             string destFolder = Path.GetDirectoryName(filePath);
             if (!Directory.Exists(destFolder))
