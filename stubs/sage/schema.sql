@@ -113,7 +113,8 @@ CREATE TABLE F_ECRITUREC (
     EC_Montant      numeric(24,6) NOT NULL,
     CT_NumCont      varchar(17),
     TA_Code         varchar(5),
-    EC_Norme        smallint NOT NULL DEFAULT 0
+    EC_Norme        smallint NOT NULL DEFAULT 0,
+    EC_Lettre       smallint NOT NULL DEFAULT 0
 );
 
 -- Fixed assets (Immo file).

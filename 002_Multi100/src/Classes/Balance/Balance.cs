@@ -871,7 +871,7 @@ namespace Multi_100.Classes.Balance
 
                 detailLines.Add(newDetailAccountLine);
 
-                if (newDetailAccountLine.Type == DetailAccountLine.LineType.DetailLine)
+                if (newDetailAccountLine.Type == SectionType.Configurable)
                 {
                     newDetailAccountLines = GetDetailAccounts(newDetailAccountLine, comptes, fillerN, fillerN1, isAsset);
 

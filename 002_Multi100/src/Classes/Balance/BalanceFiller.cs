@@ -103,7 +103,7 @@ namespace Multi_100.Classes.Balance
             parameters.Add(new SageParameter("@start", SageDbType.DateTime, start));
             parameters.Add(new SageParameter("@stop", SageDbType.DateTime, stop));
 
-            _ecritures = F_ECRITUREC.GetByWhere(sageConn, rawWhereClause, parameters);
+            _ecritures = SageObjectFileCollection<F_ECRITUREC>.GetByWhere(sageConn, rawWhereClause, parameters);
         }
 
         /// <summary>

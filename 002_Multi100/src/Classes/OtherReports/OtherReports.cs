@@ -122,7 +122,7 @@ namespace Multi_100.Classes.OtherReports
             {
                 // With no dossier given, the first record is used, and GetAll must return at least
                 // one.
-                _dossier = P_DOSSIER.GetAll(_sageConn)[0];
+                _dossier = SageObjectParameterCollection<P_DOSSIER>.GetAll(_sageConn)[0];
             }
             if (devise != null)
             {
@@ -134,7 +134,7 @@ namespace Multi_100.Classes.OtherReports
                 sageParameter.Add(new SageParameter("@N_DeviseCompte", SageDbType.SmallInt, _dossier.N_DeviseCompte));
                 // With no currency given, the dossier's account currency is looked up by index.
                 // The indexer throws if nothing matches.
-                _devise = P_DEVISE.GetByWhere(_sageConn, "WHERE cbIndice = @N_DeviseCompte", sageParameter)[0];
+                _devise = SageObjectParameterCollection<P_DEVISE>.GetByWhere(_sageConn, "WHERE cbIndice = @N_DeviseCompte", sageParameter)[0];
             }
             _companyName = _dossier.D_RaisonSoc;
             _companyAddress = _dossier.D_Adresse;
@@ -363,11 +363,11 @@ namespace Multi_100.Classes.OtherReports
                     // The free-field column is added to the account query so that
                     // GetDetailAccounts can read the description in the report language.
                     fields.Add(new SageField(string.Format(Properties.Resources.FreeFieldAccountDescriptionFormat, Properties.Settings.Default.FreeFieldAccountDescription, _otherReportsSettings.Language), SageDbType.VarChar));                    
-                    comptes = F_COMPTEG.GetAll(_sageConn, fields);
+                    comptes = SageObjectFileCollection<F_COMPTEG>.GetAll(_sageConn, fields);
                 }
                 else
                 {
-                    comptes = F_COMPTEG.GetAll(_sageConn);
+                    comptes = SageObjectFileCollection<F_COMPTEG>.GetAll(_sageConn);
                 }
 
                 if (!Properties.Settings.Default.UseOptimization) {
@@ -662,7 +662,7 @@ namespace Multi_100.Classes.OtherReports
                 DetailAccountLine detailAccountLine = new DetailAccountLine(otherReportsLine);
                 detailAccountLines.Add(detailAccountLine);
 
-                if (detailAccountLine.Type == XSD.Settings.OtherReports.TypeSection.GROUPE)
+                if (detailAccountLine.Type == SectionType.Configurable)
                 {
                     List<DetailAccountLine> detailAccounts = GetDetailAccounts(detailAccountLine, comptes, fillerN, fillerN1);
 

@@ -993,7 +993,7 @@ namespace Multi_100.Classes.Statement
 				detailLine = new DetailAccountLine(statementLine);
 				detailLines.Add(detailLine);
 
-				if (detailLine.Type == DetailAccountType.Detail)
+				if (detailLine.Type == XSD.Settings.Statement.StatementSettings.SectionType.Configurable)
 				{
 					deailsLine = this.GetDetailAccounts(detailLine, comptes, fillerN, fillerN1, isCharge);
 					// An account line is flagged detailed only for a year where its amount is

@@ -133,8 +133,8 @@ namespace Multi_100.Classes.VAT
             _companyVATNumber = _vatDeclarations.Declarations[0].VATNbr.Value;
             _companyName = _vatDeclarations.Declarations[0].Designation.Value;
 
-            // Provisional and revised codes share a period type with the plain code, and Y and YA
-            // both map to Annual. Any other code leaves the type at its default.
+            // Provisional and revised codes share a period type with the plain code, and Y, YA
+            // and RY map to Annual. Any other code leaves the type at its default.
             switch (_vatDeclaration.type)
             {
                 case XSD.VATDeclarations_v2_0.DeclarationType.M:
@@ -158,6 +158,7 @@ namespace Multi_100.Classes.VAT
                     break;
 
                 case XSD.VATDeclarations_v2_0.DeclarationType.YA:
+                case XSD.VATDeclarations_v2_0.DeclarationType.RY:
                     _type = DeclarationType.Annual;
                     break;
             }

@@ -110,17 +110,17 @@ namespace Multi_100.Classes.VAT
                 parameters.Add(new SageParameter("@start", SageDbType.DateTime, _startSearch));
                 parameters.Add(new SageParameter("@stop", SageDbType.DateTime, _stopSearch));
                 // Journal types 0, 1 and 2 are always included. Type 3 is added only with
-                // IncludeSituation, and type 4 otherwise.
+                // IncludeGeneral, and type 4 only with IncludeSituation.
                 string extraWhere = ", F_JOURNAUX J WHERE T.JO_Num = J.JO_Num AND J.JO_Type IN (0, 1, 2";
-                if (_includeSituation)
+                if (_includeGeneral)
                     extraWhere += ", 3";
-                else
+                if (_includeSituation)
                     extraWhere += ", 4";
                 // The entry date is JM_Date plus EC_Jour - 1 days, so EC_Jour 1 falls on JM_Date
                 // itself and EC_Jour 15 falls 14 days later. The range is inclusive at both ends.
                 extraWhere += ") AND (T.JM_Date + T.EC_Jour - 1) BETWEEN @start AND @stop";
 
-                List<F_ECRITUREC> ecritures = F_ECRITUREC.GetByWhere(sageConn, extraWhere, parameters);
+                List<F_ECRITUREC> ecritures = SageObjectFileCollection<F_ECRITUREC>.GetByWhere(sageConn, extraWhere, parameters);
                 // The anonymous type compares by value, so Distinct yields one item per journal,
                 // date and piece number.
                 var pieces = ecritures.Select(e => new { e.JO_Num, e.Date, e.EC_Piece }).Distinct();

@@ -7,7 +7,6 @@ using DeclarationsSettings = Multi_100.XSD.Settings.Declarations.DeclarationsSet
 using Multi_100.XSD.VATDeclarations_v2_0;
 using Multi_100.Properties;
 using Pro.Sage.Data;
-using Pro.Diagnostics;
 using Pro.Globalization;
 using System.Globalization;
 using VATSettings = Multi_100.XSD.Settings.Declarations.VATSettings;
@@ -33,7 +32,7 @@ namespace Multi_100.Classes.VAT
 		/// <param name="vatSettings">Paramètres de la TVA</param>
 		/// <param name="sageConn">Connexion Sage</param>
 		public VATImmobilization2010(DeclarationsSettings.DeclarationType type, int year, VATSettings.VATSettings vatSettings, SageConnection sageConn)
-			: this(type, year.GetStartOfYear(), year.GetEndOfYear(), vatSettings, true, true, null, null, sageConn)
+			: this(type, DateUtils.GetStartOfYear(year), DateUtils.GetEndOfYear(year), vatSettings, true, true, null, null, sageConn)
 		{
 		}
 
@@ -47,7 +46,7 @@ namespace Multi_100.Classes.VAT
 		/// <param name="generalAccounts">Plan comptable du Sage Comptabilité</param>
 		/// <param name="sageConn">Connexion Sage</param>
 		public VATImmobilization2010(DeclarationsSettings.DeclarationType type, int year, VATSettings.VATSettings vatSettings, P_DOSSIER dossier, List<F_COMPTEG> generalAccounts, SageConnection sageConn)
-			: this(type, year.GetStartOfYear(), year.GetEndOfYear(), vatSettings, true, true, dossier, generalAccounts, sageConn)
+			: this(type, DateUtils.GetStartOfYear(year), DateUtils.GetEndOfYear(year), vatSettings, true, true, dossier, generalAccounts, sageConn)
 		{
 		}
 
@@ -63,7 +62,7 @@ namespace Multi_100.Classes.VAT
 		/// <param name="generalAccounts">Plan comptable du Sage Comptabilité</param>
 		/// <param name="sageConn">Connexion Sage</param>
 		public VATImmobilization2010(DeclarationsSettings.DeclarationType type, int year, VATSettings.VATSettings vatSettings, bool acquisition, bool amortization, P_DOSSIER dossier, List<F_COMPTEG> generalAccounts, SageConnection sageConn)
-			: this(type, year.GetStartOfYear(), year.GetEndOfYear(), vatSettings, acquisition, amortization, dossier, generalAccounts, sageConn)
+			: this(type, DateUtils.GetStartOfYear(year), DateUtils.GetEndOfYear(year), vatSettings, acquisition, amortization, dossier, generalAccounts, sageConn)
 		{
 		}
 

@@ -205,4 +205,70 @@ namespace Multi_100.Classes.VAT {
         #endregion
         #endregion
     }
+
+    /// <summary>
+    /// Detail of the recapitulative statement of the supplies (2010): the corrections of earlier
+    /// periods (section III), which the entries do not give and the user enters.
+    /// </summary>
+    public class VATSettingsDetailSummaryDelivery2010 : VATSettingsDetail
+    {
+        private System.Collections.Generic.List<SummaryDeliveryLineIII> _lines;
+
+        #region Constructors
+
+        /// <summary>
+        /// A new detail holds no correction.
+        /// </summary>
+        public VATSettingsDetailSummaryDelivery2010()
+            : base()
+        {
+            _lines = new System.Collections.Generic.List<SummaryDeliveryLineIII>();
+        }
+
+        #endregion
+
+        #region Properties
+
+        #region Lines
+        public System.Collections.Generic.List<SummaryDeliveryLineIII> Lines
+        {
+            get { return _lines; }
+            set { _lines = value; }
+        }
+        #endregion
+        #endregion
+    }
+
+    /// <summary>
+    /// Detail of the recapitulative statement of the services (2010): the corrections of earlier
+    /// periods (section II), which the entries do not give and the user enters.
+    /// </summary>
+    public class VATSettingsDetailSummaryProvision2010 : VATSettingsDetail
+    {
+        private System.Collections.Generic.List<SummaryProvisionLineII> _lines;
+
+        #region Constructors
+
+        /// <summary>
+        /// A new detail holds no correction.
+        /// </summary>
+        public VATSettingsDetailSummaryProvision2010()
+            : base()
+        {
+            _lines = new System.Collections.Generic.List<SummaryProvisionLineII>();
+        }
+
+        #endregion
+
+        #region Properties
+
+        #region Lines
+        public System.Collections.Generic.List<SummaryProvisionLineII> Lines
+        {
+            get { return _lines; }
+            set { _lines = value; }
+        }
+        #endregion
+        #endregion
+    }
 }

@@ -1,12 +1,9 @@
 using System;
 using System.Linq;
 using Pro.Sage.Data;
-using Pro.Windows.Forms.PRODialog;
 using Pro;
 using Pro.IO;
-using Pro.Windows.Forms.UI;
 using Pro.Windows.Forms;
-using Pro.Sage.UI;
 using System.Windows.Forms;
 using Multi_100.Classes.Sage;
 using Multi_100.Classes.COA;

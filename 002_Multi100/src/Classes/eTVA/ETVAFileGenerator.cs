@@ -8,9 +8,6 @@ namespace Multi_100.Classes.eTVA
     using Multi_100.XSD.Settings.CompaniesSettings;
     using Multi_100.XSD.Settings.Declarations.DeclarationsSettings;
     using Multi_100.XSD.Settings.eTVA.IdentificationSettings;
-    using Multi_100.XSD.Settings.Eligibility.EligibilitySettings;
-    using Multi_100.XSD.Settings.Prorata.ProrataSettings;
-    using Multi_100.XSD.VAT;
     using Multi_100.XSD.VATDeclarations_v2_0;
     using Pro;
     using Pro.Events;
@@ -22,6 +19,7 @@ namespace Multi_100.Classes.eTVA
     using System.Data;
     using System.IO;
     using VATSettings = Multi_100.XSD.Settings.Declarations.VATSettings;
+    using DeclarationType = Multi_100.XSD.Settings.Declarations.DeclarationsSettings.DeclarationType;
 
     #endregion
 

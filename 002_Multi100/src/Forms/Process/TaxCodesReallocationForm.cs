@@ -162,27 +162,27 @@ namespace Multi_100.Forms.Process {
 
 			using (SageCommand command = Program.SageConnection.CreateCommand()) {
 				List<SageParameter> parameters = new List<SageParameter>();
-				parameters.Add(new SageParameter("@start", SageDbType.Date, this.dtpPeriodStart.Value));
-				parameters.Add(new SageParameter("@stop", SageDbType.Date, this.dtpPeriodStop.Value));
+				parameters.Add(new SageParameter("@start", SageDbType.DateTime, this.dtpPeriodStart.Value));
+				parameters.Add(new SageParameter("@stop", SageDbType.DateTime, this.dtpPeriodStop.Value));
 				// Prefix match: typing "401" matches every account starting with 401.
 				// CanReallocate keeps the text from being empty, which would match all accounts.
-				parameters.Add(new SageParameter("@CG_Num", SageDbType.Varchar, this.cbGeneralAccounts.Text + "%"));
+				parameters.Add(new SageParameter("@CG_Num", SageDbType.VarChar, this.cbGeneralAccounts.Text + "%"));
 
 				// Index 0 is the "all journals" placeholder, which has no JO_Num, so no journal
 				// filter is added.
 				if (this.cbJournalCodes.SelectedIndex != 0) {
-					parameters.Add(new SageParameter("@JO_Num", SageDbType.Varchar, ((F_JOURNAUX) this.cbJournalCodes.SelectedItem).JO_Num));
+					parameters.Add(new SageParameter("@JO_Num", SageDbType.VarChar, ((F_JOURNAUX) this.cbJournalCodes.SelectedItem).JO_Num));
 				}
 				// The placeholder at index 0 has no TA_Code. As a source it matches entries with
 				// no tax code (IS NULL below); as a target it writes NULL, clearing the code.
 				if (!String.IsNullOrEmpty(((F_TAXE) this.cbTaxCodesFrom.SelectedItem).TA_Code)) {
-					parameters.Add(new SageParameter("@TA_CodeFrom", SageDbType.Varchar, ((F_TAXE)this.cbTaxCodesFrom.SelectedItem).TA_Code));
+					parameters.Add(new SageParameter("@TA_CodeFrom", SageDbType.VarChar, ((F_TAXE)this.cbTaxCodesFrom.SelectedItem).TA_Code));
 				}
 				if (!String.IsNullOrEmpty(((F_TAXE) this.cbTaxCodesTo.SelectedItem).TA_Code)) {
-					parameters.Add(new SageParameter("@TA_CodeTo", SageDbType.Varchar, ((F_TAXE)this.cbTaxCodesTo.SelectedItem).TA_Code));
+					parameters.Add(new SageParameter("@TA_CodeTo", SageDbType.VarChar, ((F_TAXE)this.cbTaxCodesTo.SelectedItem).TA_Code));
 				}
 				else {
-					parameters.Add(new SageParameter("@TA_CodeTo", SageDbType.Varchar, DBNull.Value));
+					parameters.Add(new SageParameter("@TA_CodeTo", SageDbType.VarChar, DBNull.Value));
 				}
 
 				command.CommandText = "UPDATE F_ECRITUREC SET TA_Code=@TA_CodeTo";

@@ -6,6 +6,7 @@ using Multi_100.Classes.Sage;
 using Multi_100.Enums;
 using Multi_100.Properties;
 using Multi_100.XSD.Settings.CompaniesSettings;
+using StatementType = Multi_100.XSD.Settings.CompaniesSettings.StatementType;
 using System;
 using System.Data;
 using System.Drawing;
@@ -353,7 +354,7 @@ namespace Multi_100.Forms.Setting
 
                         // Only the first record is used. If none is returned, the indexer throws
                         // and the error is shown by the general catch below.
-                        dossier = P_DOSSIER.GetAll(cnx)[0];
+                        dossier = Pro.Sage.Data.SageObjectParameterCollection<P_DOSSIER>.GetAll(cnx)[0];
                     }
 
                     this.tbMatriculeNumber.Text = dossier.MatriculeNumberFormatted;
@@ -736,7 +737,7 @@ namespace Multi_100.Forms.Setting
 
             if (_company.Balance == null)
             {
-                _company.Balance = new Balance();
+                _company.Balance = new XSD.Settings.CompaniesSettings.Balance();
             }
             _company.Balance.BalanceModel = this.cbBalanceModel.SelectedItem.ToString();
             _company.Balance.BalanceType = ((BalanceTypeString)this.cbBalance.SelectedItem).Type;
@@ -744,7 +745,7 @@ namespace Multi_100.Forms.Setting
 
             if (_company.Statement == null)
             {
-                _company.Statement = new Statement();
+                _company.Statement = new XSD.Settings.CompaniesSettings.Statement();
             }
             _company.Statement.StatementModel = this.cbStatementModel.SelectedItem.ToString();
             _company.Statement.StatementType = ((StatementTypeString)this.cbStatement.SelectedItem).Type;

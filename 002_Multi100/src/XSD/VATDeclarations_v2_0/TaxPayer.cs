@@ -70,11 +70,11 @@ namespace Multi_100.XSD.VATDeclarations_v2_0
                 {
                     case Multi_100.XSD.Settings.Declarations.DeclarationsSettings.DeclarationType.Monthly:
                         type = DeclarationType.M;
-                        p = ((Classes.VAT.VATMonthlyQuarterly2010)vat).Month.ToString();
+                        p = ((int)((Classes.VAT.VATMonthlyQuarterly2010)vat).Month).ToString();
                         break;
                     case Multi_100.XSD.Settings.Declarations.DeclarationsSettings.DeclarationType.Quarterly:
                         type = DeclarationType.Q;
-                        p = ((Classes.VAT.VATMonthlyQuarterly2010)vat).Quarter.ToString();
+                        p = ((int)((Classes.VAT.VATMonthlyQuarterly2010)vat).Quarter).ToString();
                         break;
                 }
             }
@@ -85,11 +85,11 @@ namespace Multi_100.XSD.VATDeclarations_v2_0
                 {
                     case Multi_100.XSD.Settings.Declarations.DeclarationsSettings.DeclarationType.Monthly:
                         type = DeclarationType.M;
-                        p = ((Classes.VAT.VATMonthlyQuarterly2010v2)vat).Month.ToString();
+                        p = ((int)((Classes.VAT.VATMonthlyQuarterly2010v2)vat).Month).ToString();
                         break;
                     case Multi_100.XSD.Settings.Declarations.DeclarationsSettings.DeclarationType.Quarterly:
                         type = DeclarationType.Q;
-                        p = ((Classes.VAT.VATMonthlyQuarterly2010v2)vat).Quarter.ToString();
+                        p = ((int)((Classes.VAT.VATMonthlyQuarterly2010v2)vat).Quarter).ToString();
                         break;
                 }
             }
@@ -100,11 +100,11 @@ namespace Multi_100.XSD.VATDeclarations_v2_0
                 {
                     case Multi_100.XSD.Settings.Declarations.DeclarationsSettings.DeclarationType.Monthly:
                         type = DeclarationType.M;
-                        p = ((Classes.VAT.VATMonthlyQuarterly2012)vat).Month.ToString();
+                        p = ((int)((Classes.VAT.VATMonthlyQuarterly2012)vat).Month).ToString();
                         break;
                     case Multi_100.XSD.Settings.Declarations.DeclarationsSettings.DeclarationType.Quarterly:
                         type = DeclarationType.Q;
-                        p = ((Classes.VAT.VATMonthlyQuarterly2012)vat).Quarter.ToString();
+                        p = ((int)((Classes.VAT.VATMonthlyQuarterly2012)vat).Quarter).ToString();
                         break;
                 }
             }
@@ -115,11 +115,11 @@ namespace Multi_100.XSD.VATDeclarations_v2_0
                 {
                     case Multi_100.XSD.Settings.Declarations.DeclarationsSettings.DeclarationType.Monthly:
                         type = DeclarationType.M;
-                        p = ((Classes.VAT.VATMonthlyQuarterly2013)vat).Month.ToString();
+                        p = ((int)((Classes.VAT.VATMonthlyQuarterly2013)vat).Month).ToString();
                         break;
                     case Multi_100.XSD.Settings.Declarations.DeclarationsSettings.DeclarationType.Quarterly:
                         type = DeclarationType.Q;
-                        p = ((Classes.VAT.VATMonthlyQuarterly2013)vat).Quarter.ToString();
+                        p = ((int)((Classes.VAT.VATMonthlyQuarterly2013)vat).Quarter).ToString();
                         break;
                 }
             }
@@ -140,16 +140,16 @@ namespace Multi_100.XSD.VATDeclarations_v2_0
                 {
                     case Multi_100.XSD.Settings.Declarations.DeclarationsSettings.DeclarationType.Monthly:
                         type = DeclarationType.RM;
-                        p = ((Classes.VAT.SummaryDelivery2010)vat).Month.ToString();
+                        p = ((int)((Classes.VAT.SummaryDelivery2010)vat).Month).ToString();
                         break;
                     case Multi_100.XSD.Settings.Declarations.DeclarationsSettings.DeclarationType.Quarterly:
                         type = DeclarationType.RQ;
-                        p = ((Classes.VAT.SummaryDelivery2010)vat).Quarter.ToString();
+                        p = ((int)((Classes.VAT.SummaryDelivery2010)vat).Quarter).ToString();
                         break;
                     // A shortened quarter maps to RE, with the period taken from ShortenedQuarter.
                     case Multi_100.XSD.Settings.Declarations.DeclarationsSettings.DeclarationType.ShortenedQuarterly:
                         type = DeclarationType.RE;
-                        p = ((Classes.VAT.SummaryDelivery2010)vat).ShortenedQuarter.ToString();
+                        p = ((int)((Classes.VAT.SummaryDelivery2010)vat).ShortenedQuarter).ToString();
                         break;
                     // The annual delivery statement uses period "0", like the annual return.
                     case Multi_100.XSD.Settings.Declarations.DeclarationsSettings.DeclarationType.Annual:
@@ -168,11 +168,11 @@ namespace Multi_100.XSD.VATDeclarations_v2_0
                 {
                     case Multi_100.XSD.Settings.Declarations.DeclarationsSettings.DeclarationType.Monthly:
                         type = DeclarationType.PM;
-                        p = ((Classes.VAT.SummaryProvision2010)vat).Month.ToString();
+                        p = ((int)((Classes.VAT.SummaryProvision2010)vat).Month).ToString();
                         break;
                     case Multi_100.XSD.Settings.Declarations.DeclarationsSettings.DeclarationType.Quarterly:
                         type = DeclarationType.PQ;
-                        p = ((Classes.VAT.SummaryProvision2010)vat).Quarter.ToString();
+                        p = ((int)((Classes.VAT.SummaryProvision2010)vat).Quarter).ToString();
                         break;
                 }
             }

@@ -388,9 +388,9 @@ namespace Multi_100.Forms.Process.VATGap
 				using (System.Diagnostics.Process process = new System.Diagnostics.Process())
 				{
 					ProcessStartInfo startInfo = new ProcessStartInfo();
-					startInfo.FileName = Settings.Default.MaestriaPath;
+					startInfo.FileName = PathUtils.GetFullPath(Settings.Default.MaestriaPath);
 					// The working directory is the executable's own folder.
-					startInfo.WorkingDirectory = Path.GetDirectoryName(Settings.Default.MaestriaPath);
+					startInfo.WorkingDirectory = Path.GetDirectoryName(startInfo.FileName);
 					// With an empty password, a separate format string is used and the password
 					// argument is left out, so the later arguments shift position.
 					if (string.IsNullOrEmpty(Program.Password))

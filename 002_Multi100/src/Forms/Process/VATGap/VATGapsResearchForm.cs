@@ -317,7 +317,7 @@ namespace Multi_100.Forms.Process.VATGap
         return;
       }
 
-      // EndReason.None is reported as an error, just like EndReason.Error.
+      // EndReason.None is reported as an error, just like EndReason.OnError.
       switch (e.EndReason)
       {
         case EndReason.Normally:
@@ -334,10 +334,10 @@ namespace Multi_100.Forms.Process.VATGap
             MessageBox.Show(this, Resources.InformationEndReasonNormallyString + Environment.NewLine + Resources.InformationVATGapsNoGapString, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
           }
           break;
-        case EndReason.Cancel:
+        case EndReason.Canceled:
           MessageBox.Show(this, Resources.ExclamationEndReasonCanceledString, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
           break;
-        case EndReason.Error:
+        case EndReason.OnError:
           MessageBox.Show(this, e.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
           break;
         case EndReason.None:

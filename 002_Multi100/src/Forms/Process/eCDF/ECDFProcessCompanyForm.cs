@@ -17,9 +17,6 @@ using Multi_100.Classes;
 using Multi_100.Classes.eCDF;
 using Multi_100.Enums;
 using Multi_100.Forms.Dialogs;
-using Multi_100.Forms.Maintenance.Balance;
-using Multi_100.Forms.Maintenance.Statement;
-using Multi_100.Forms.Maintenance.COA;
 
 using Multi_100.Classes.Sage;
 using SageSettings = Multi_100.Properties.Settings;
@@ -30,13 +27,14 @@ using Multi_100.XSD.Settings.COA.COASettings;
 using Multi_100.XSD.Settings.CompaniesSettings;
 
 using Pro.Sage.Data;
-using Pro.Sage.Data.Parameters;
 using Multi_100.XSD.Settings.Balance.BalanceSettings;
 using Multi_100.Classes.eCDF;
-using Multi_100.Classes.Sage.P_ACSDEF;
 using Multi_100.Forms.Dialogs.eCDF.COA;
 using Multi_100.Properties;
 using Multi_100.Classes.Balance;
+using BalanceType = Multi_100.XSD.Settings.Balance.BalanceSettings.BalanceType;
+using StatementType = Multi_100.XSD.Settings.Statement.StatementSettings.StatementType;
+using LanguageType = Multi_100.XSD.Settings.Balance.BalanceSettings.LanguageType;
 
 namespace Multi_100.Forms.Process.eCDF
 {

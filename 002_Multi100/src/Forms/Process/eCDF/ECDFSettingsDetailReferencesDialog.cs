@@ -1,4 +1,3 @@
-using Multi_100.Forms.Base;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -14,6 +14,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DeclarationType = Multi_100.XSD.Settings.Declarations.DeclarationsSettings.DeclarationType;
 using VATDeclarationType = Multi_100.XSD.VATDeclarations_v2_0.DeclarationType;
+using Declaration = Multi_100.XSD.VATDeclarations_v2_0.Declaration;
 using Multi_100.Classes.VAT;
 using Pro;
 using Pro.Windows.Forms;

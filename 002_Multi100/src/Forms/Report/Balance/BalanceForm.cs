@@ -6,7 +6,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.Misc;
-using Multi_100.Forms.Parameter.Settings.Balance;
 using Multi_100.XSD.eCDFDeclarations_v1_1;
 using Multi_100.XSD.History.eCDF.eCDFDeclarationsAdditionalData;
 using Multi_100.XSD.Settings.Balance.BalanceSettings;
@@ -491,7 +490,7 @@ namespace Multi_100.Forms.Report.Balance
                 if (cbModel.Items.Contains(model))
                     cbModel.SelectedItem = model;
                 else
-                    cbModel.SelectedItem = Settings.Default.DefaultOtherReportsModel;
+                    cbModel.SelectedItem = Settings.Default.DefaultBalanceModel;
 
                 FillYear();
 

@@ -11,6 +11,7 @@ using Multi_100.Properties;
 using Multi_100.XSD.Settings.CompaniesSettings;
 using Multi_100.XSD.Settings.OtherReports;
 using Multi_100.XSD.Settings.OtherReports.OtherReportsSettings;
+using LanguageType = Multi_100.XSD.Settings.OtherReports.OtherReportsSettings.LanguageType;
 using Pro;
 using Pro.Windows.Forms;
 

@@ -15,6 +15,7 @@ using Multi_100.XSD.History.eCDF.eCDFDeclarationsAdditionalData;
 using Multi_100.XSD.Settings.CompaniesSettings;
 using Multi_100.XSD.Settings.eCDF.IdentificationSettings;
 using Multi_100.XSD.Settings.Statement.StatementSettings;
+using LanguageType = Multi_100.XSD.Settings.Statement.StatementSettings.LanguageType;
 using Pro;
 using Pro.Windows.Forms;
 
@@ -513,7 +514,7 @@ namespace Multi_100.Forms.Report.Statement
                 if (this.cbModel.Items.Contains(model))
                     this.cbModel.SelectedItem = model;
                 else
-                    this.cbModel.SelectedItem = Settings.Default.DefaultOtherReportsModel;
+                    this.cbModel.SelectedItem = Settings.Default.DefaultStatementModel;
 
                 this.FillYear();
 

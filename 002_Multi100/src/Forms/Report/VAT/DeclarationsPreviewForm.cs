@@ -6,6 +6,7 @@ using Multi_100.Enums;
 using Microsoft.Reporting.WinForms;
 using Multi_100.Properties;
 using Multi_100.XSD.Settings.Declarations;
+using DeclarationsSettings = Multi_100.XSD.Settings.Declarations.DeclarationsSettings;
 
 namespace Multi_100.Forms.Report.VAT
 {

@@ -17,17 +17,11 @@ using Infragistics.Win.UltraWinTabs;
 using Pro;
 using Pro.Data;
 using Pro.Sage;
-using Pro.WindowsForms;
 
 using Multi_100.Classes;
 using Multi_100.UserControls;
-using Multi_100.Enums.SageCegidBusinessObjects;
 using Multi_100.Enums;
 
-using Multi_100.Classes.DataSetDataBinding;
-using Multi_100.Classes.DataSetDataBinding.BusinessPartners;
-using Multi_100.Classes.DataSetDataBinding.AccountingRecords;
-using Multi_100.Enums.Excel2010;
 
 using Multi_100.XSD.Settings.Declarations.DeclarationsSettings;
 using Multi_100.XSD.Settings.Declarations.VATSettings;

@@ -38,8 +38,8 @@ namespace Multi_100.Forms.Setting.VAT
 		private UltraButton btnImport;
 
 		private string _model = null;
-		private DeclarationCategory _category = null;
-		private DeclarationType _type = null;
+		private DeclarationCategory _category;
+		private DeclarationType _type;
 		private Period _period = null;
 		private VATSettings _settings = null;
 		

@@ -18,6 +18,16 @@ namespace Multi_100.XSD.Settings.Declarations.VATSettings
     private List<Clause> generalAccountsField;
     private List<Clause> taxCodesField;
 
+    /// <summary>
+    /// Both lists start empty, as the forms read them without null checks; Serialize's Clean
+    /// drops the empty one from the file again.
+    /// </summary>
+    public Parameters()
+    {
+      generalAccountsField = new List<Clause>();
+      taxCodesField = new List<Clause>();
+    }
+
     [XmlArrayItem("GeneralAccount", IsNullable = false)]
     [XmlArray(Order = 0)]
     public List<Clause> GeneralAccounts

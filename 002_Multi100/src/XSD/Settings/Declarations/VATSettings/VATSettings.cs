@@ -489,6 +489,16 @@ namespace Multi_100.XSD.Settings.Declarations.VATSettings {
         
         private bool underlineFieldSpecified;
 
+        /// <summary>
+        /// The lists start empty, as the forms walk them without null checks; Serialize's Clean
+        /// drops the empty ones from the file again.
+        /// </summary>
+        public Section() {
+            this.sectionsField = new System.Collections.Generic.List<Section>();
+            this.boxesField = new System.Collections.Generic.List<Box>();
+            this.tablesField = new System.Collections.Generic.List<Table>();
+        }
+
         public override string ToString() {
             return Name;
         }

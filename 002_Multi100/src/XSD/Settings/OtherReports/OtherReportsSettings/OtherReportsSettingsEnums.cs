@@ -17,13 +17,17 @@ namespace Multi_100.XSD.Settings.OtherReports.OtherReportsSettings
     }
 
     /// <summary>
-    /// Role of a section; only Configurable sections take general account parameters.
+    /// Role of a section: a title, a total computed from the Formula of other sections, or a
+    /// line whose general accounts the user configures (only those take parameters).
     /// </summary>
     [System.Serializable]
     public enum SectionType
     {
         /// <remarks/>
         Title,
+
+        /// <remarks/>
+        Total,
 
         /// <remarks/>
         Configurable,
