@@ -5,8 +5,6 @@ using System.IO;
 using System.Data;
 using System.Globalization;
 
-using Infragistics.Documents.Excel;
-using Infragistics.Shared;
 using Pro.Sage.Data;
 using Multi_100.Classes.Balance;
 using Multi_100.XSD.eCDFDeclarations_v1_1;

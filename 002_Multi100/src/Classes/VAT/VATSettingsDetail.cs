@@ -1,6 +1,5 @@
 using System;
 using Infragistics.Win.UltraWinGrid;
-using Infragistics.Win.UltraWinEditors;
 using Pro;
 using System.Xml.Serialization;
 using Multi_100.XSD.Settings.Declarations.VATSettings;

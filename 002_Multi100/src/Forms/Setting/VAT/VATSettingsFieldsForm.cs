@@ -7,12 +7,9 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Infragistics.Win;
-using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinMaskedEdit;
-using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTree;
-using Infragistics.Win.UltraWinTabs;
 
 using Pro;
 using Pro.Data;
