@@ -1,4 +1,5 @@
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
 [assembly: AssemblyTitle("Multi 100")]
@@ -9,3 +10,4 @@ using System.Runtime.InteropServices;
 [assembly: Guid("5b0d7a0e-2f52-4c7e-9a51-3c6de0f1a8b4")]
 [assembly: AssemblyVersion("3.6.0.0")]
 [assembly: AssemblyFileVersion("3.6.0.0")]
+[assembly: InternalsVisibleTo("Tests")]
