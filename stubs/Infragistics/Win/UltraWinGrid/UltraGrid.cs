@@ -61,6 +61,7 @@ namespace Infragistics.Win.UltraWinGrid
             _dataGridView.SelectionChanged += DataGridView_SelectionChanged;
             _dataGridView.CellClick += DataGridView_CellClick;
             _dataGridView.CellDoubleClick += DataGridView_CellDoubleClick;
+            _dataGridView.EditingControlShowing += DataGridView_EditingControlShowing;
             _dataGridView.CellFormatting += DataGridView_CellFormatting;
             _dataGridView.DataError += DataGridView_DataError;
             Controls.Add(_dataGridView);
@@ -614,12 +615,34 @@ namespace Infragistics.Win.UltraWinGrid
                 ScheduleSelectionCheck();
         }
 
+        private DateTime _lastClickTime;
+
+        /// <summary>
+        /// A click that starts editing puts an editing control over the cell, which takes the
+        /// second click of a double click: that click is a double click on the row all the same.
+        /// </summary>
+        private void DataGridView_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            e.Control.MouseDown -= EditingControl_MouseDown;
+            e.Control.MouseDown += EditingControl_MouseDown;
+        }
+
+        private void EditingControl_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (((DateTime.Now - _lastClickTime).TotalMilliseconds > SystemInformation.DoubleClickTime) || (_dataGridView.CurrentRow == null))
+                return;
+            _dataGridView.EndEdit();
+            OnDoubleClickRow(new DoubleClickRowEventArgs(GetRow(_dataGridView.CurrentRow), RowArea.Cell));
+        }
+
         private void DataGridView_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             if ((e.RowIndex < 0) || (e.ColumnIndex < 0))
                 return;
             UltraGridRow row = GetRow(_dataGridView.Rows[e.RowIndex]);
             OnClickCell(new ClickCellEventArgs(new UltraGridCell(row, _dataGridView.Columns[e.ColumnIndex])));
+
+            _lastClickTime = DateTime.Now;
 
             // Edit on click, as the grid's or the column's CellClickAction asks.
             UltraGridColumn column = _displayLayout.Bands[0].Columns.Find(ColumnKey(_dataGridView.Columns[e.ColumnIndex]));
