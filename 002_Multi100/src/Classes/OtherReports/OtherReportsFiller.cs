@@ -389,7 +389,7 @@ namespace Multi_100.Classes.OtherReports
         /// <summary>
         /// Returns the entry amount with a sign set by NegateType. A null amount gives 0. With
         /// NegateType.Debit, EC_Sens 0 is negative and anything else is positive. With
-        /// NegateType.Credit, it is the reverse. A null EC_Sens is handled like 1.
+        /// NegateType.Credit or none, it is the reverse. A null EC_Sens is handled like 1.
         /// </summary>
         private decimal GetAmount(F_ECRITUREC ec, NegateType negateType)
         {
@@ -423,7 +423,7 @@ namespace Multi_100.Classes.OtherReports
                             Amount = Decimal.Negate(ec.EC_Montant.Value);
                             break;
                         default:
-                            Amount = ec.EC_Montant.Value;
+                            Amount = Decimal.Negate(ec.EC_Montant.Value);
                             break;
                     }
                 }

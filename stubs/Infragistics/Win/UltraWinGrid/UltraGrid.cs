@@ -162,6 +162,17 @@ namespace Infragistics.Win.UltraWinGrid
         /// </summary>
         public void DataBind()
         {
+            // Bound to the same source again: its list may have changed without telling (a list
+            // behind a BindingSource), so it is read again.
+            if ((_dataSource != null) && (_dataGridView.DataSource == _dataSource))
+            {
+                BindingSource bindingSource = _dataSource as BindingSource;
+                CurrencyManager currencyManager = GetCurrencyManager();
+                if (bindingSource != null)
+                    bindingSource.ResetBindings(false);
+                else if (currencyManager != null)
+                    currencyManager.Refresh();
+            }
             Bind();
             if (_dataGridView.DataSource != null)
                 ApplyLayout(true);
