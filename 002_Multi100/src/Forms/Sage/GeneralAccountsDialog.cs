@@ -84,7 +84,7 @@ namespace Multi_100.Forms.Sage
                 {
                     case GeneralAccountsDialogOpenMode.All:
                         {
-                            generalAccountsBindingSource.DataSource = Program.GeneralAccounts.OrderBy(ga => ga.CG_Num);
+                            generalAccountsBindingSource.DataSource = Program.GeneralAccounts.OrderBy(ga => ga.CG_Num).ToList();
                             break;
                         }
                     case GeneralAccountsDialogOpenMode.Balance:
