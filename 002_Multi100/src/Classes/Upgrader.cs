@@ -391,7 +391,7 @@ namespace Multi_100.Classes
     
             string newPath = file.DirectoryName + "\\" + newName;
             // Only moved when the name actually changed.
-            if (file.FullName != newPath) {
+            if (file.Name != newName) {
                 PathUtils.MoveToUniqueFileName(file, newPath);
             }
         }
@@ -531,7 +531,7 @@ namespace Multi_100.Classes
 
 
             string newPath = file.DirectoryName + "\\" + newName;
-            if (file.FullName != newPath) {
+            if (file.Name != newName) {
                 PathUtils.MoveToUniqueFileName(file, newPath);
             }
         }

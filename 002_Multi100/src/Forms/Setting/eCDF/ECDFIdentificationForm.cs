@@ -196,7 +196,6 @@ namespace Multi_100.Forms.Setting.eCDF
             btnOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             appearance1.Image = global::Multi_100.Properties.Resources.OKImage;
             btnOK.Appearance = appearance1;
-            btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             btnOK.Location = new System.Drawing.Point(295, 166);
             btnOK.Name = "btnOK";
             btnOK.Size = new System.Drawing.Size(75, 24);
