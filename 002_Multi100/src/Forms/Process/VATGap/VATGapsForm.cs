@@ -367,8 +367,9 @@ namespace Multi_100.Forms.Process.VATGap
             try
             {
                 // Rows are listed by journal, then date, then piece, and the source is replaced on
-                // every refresh.
-                vatGapLineBindingSource.DataSource = _vatGapResearcher.VATGapLines.OrderBy(l => l.JO_Num).ThenBy(l => l.Date).ThenBy(l => l.EC_Piece);
+                // every refresh. Made a list, since Mono's BindingSource resets the enumerator of
+                // a plain sequence, which a LINQ ordering does not support.
+                vatGapLineBindingSource.DataSource = _vatGapResearcher.VATGapLines.OrderBy(l => l.JO_Num).ThenBy(l => l.Date).ThenBy(l => l.EC_Piece).ToList();
                 ugVATGaps.DataBind();
                 ugVATGaps.Refresh();
             }

@@ -342,9 +342,9 @@ namespace Multi_100.Forms.Process.eCDF
 
                 string category = cbCategory.SelectedItem.ToString();
 
-                // Year items are boxed ints, so Contains and SelectedItem find an equal year after
-                // the list is refilled.
-                int? year = (int)cbYear.SelectedItem;
+                // Year items are the strings of FillYearPeriod ("2012", or a period), so Contains and
+                // SelectedItem find an equal year after the list is refilled.
+                object year = cbYear.SelectedItem;
 
                 string model = cbModel.SelectedItem.ToString();
 
