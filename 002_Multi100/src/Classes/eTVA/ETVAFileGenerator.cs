@@ -225,6 +225,10 @@ namespace Multi_100.Classes.eTVA
                         VATDeclarationsAdditionalData vatDeclarationsAdditionalData = new VATDeclarationsAdditionalData(vatDeclaration);
                         VATDeclarationsAdditionalData.Serialize(vatDeclarationsAdditionalData, dossier.D_RaisonSoc, vatDeclarations.FileReference.Value);
 
+                        // The file is named by its creation second: the next company waits for
+                        // a new second, or its file would overwrite this one in the output folder.
+                        System.Threading.Thread.Sleep(1000);
+
                         // A cancel raised during serialization takes effect here, after the
                         // current company is saved and before the next one starts.
                         if (_cancel)
