@@ -118,10 +118,21 @@ namespace Multi_100.Forms.Report.VAT
 
         #region Others
 
+        /// <summary>
+        /// The number of blank correction lines offered.
+        /// </summary>
+        private const int BlankLines = 10;
+
         private void FillParameters()
         {
             this._lines = new BindingList<SummaryDeliveryLineIII>(this._detail.Lines.ToList());
-            this._lines.AllowNew = true;
+            // Blank lines are offered to fill in, rather than the grid's new row, which Mono's
+            // DataGridView loses on leaving it; OK keeps only the lines filled in.
+            for (int i = 0; i < BlankLines; i++)
+            {
+                this._lines.Add(new SummaryDeliveryLineIII());
+            }
+            this.dgvLines.AllowUserToAddRows = false;
             this.dgvLines.DataSource = this._lines;
             if (this.dgvLines.Columns["Box09"] != null)
             {
