@@ -33,29 +33,7 @@ namespace Multi_100
 
         private void ecdfToolStripMenuItem_DropDownOpening(object sender, EventArgs e)
         {
-            _ecdfToolStripMenuItem.DropDownItems.Clear();
-            try
-            {
-                CompaniesSettings companiesSettings = CompaniesSettings.Deserialize();
-                if (companiesSettings != null && companiesSettings.Companies != null)
-                {
-                    foreach (Company company in companiesSettings.Companies.OrderBy(c => c.Designation))
-                    {
-                        ToolStripMenuItem item = this.AddMenuItem(_ecdfToolStripMenuItem, company.Designation, new EventHandler(this.ecdfCompanyToolStripMenuItem_Click));
-                        item.Tag = company;
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                Program.ShowExceptions(this, ex);
-            }
-            if (_ecdfToolStripMenuItem.DropDownItems.Count == 0)
-            {
-                this.AddMenuItem(_ecdfToolStripMenuItem, "(aucune société)", null).Enabled = false;
-            }
-            _ecdfToolStripMenuItem.DropDownItems.Add(new ToolStripSeparator());
-            this.AddMenuItem(_ecdfToolStripMenuItem, "Générer le fichier eCDF", new EventHandler(this.ecdfGenerateToolStripMenuItem_Click));
+            this.FillCompaniesMenu(_ecdfToolStripMenuItem, new EventHandler(this.ecdfCompanyToolStripMenuItem_Click), "Générer le fichier eCDF", new EventHandler(this.ecdfGenerateToolStripMenuItem_Click));
         }
 
         /// <summary>
@@ -85,50 +63,11 @@ namespace Multi_100
         /// </summary>
         private void ecdfGenerateToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (Program.IsDemo || (!Program.IsPack && !Program.IsPackPlus))
-            {
-                MessageBox.Show(this, Resources.InformationFeatureNotAvailableDemoString, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                return;
-            }
-
-            if (ECDFCompaniesSettings.Settings.Values.Sum(l => l.Count) == 0)
-            {
-                MessageBox.Show(this, "Aucune déclaration eCDF n'est paramétrée : choisissez d'abord une société dans le menu eCDF.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                return;
-            }
-
-            ProgressEndEventArgs end = null;
-            try
-            {
-                this.Cursor = Cursors.WaitCursor;
-                IdentificationSettings identification = IdentificationSettings.Deserialize();
-                ECDFFileGenerator generator = new ECDFFileGenerator();
-                generator.ProgressBegin += new EventHandler(this.Progressable_ProgressBegin);
-                generator.Progress += new ProgressEventHandler(this.Progressable_Progress);
-                generator.ProgressEnd += new ProgressEndEventHandler(this.Progressable_ProgressEnd);
-                generator.ProgressEnd += delegate(object s, ProgressEndEventArgs args) { end = args; };
-                // No output folder: the file goes to the eCDF folder of the options.
-                generator.Generate(null, identification);
-            }
-            catch (Exception ex)
-            {
-                Program.ShowExceptions(this, ex);
-                return;
-            }
-            finally
-            {
-                this.Cursor = Cursors.Default;
-            }
-
-            if (end != null && end.EndReason == EndReason.OnError)
-            {
-                MessageBox.Show(this, end.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
-            else if (end != null && end.EndReason == EndReason.Normally)
-            {
-                MessageBox.Show(this, string.Format("Le fichier eCDF a été généré dans le dossier {0}.", Classes.PathUtils.GetFullPath(Settings.Default.ECDFPath)), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                this.RefreshForms(RefreshType.ECDFSettings);
-            }
+            ECDFFileGenerator generator = new ECDFFileGenerator();
+            // No output folder: the file goes to the eCDF folder of the options.
+            this.RunFilingGenerator(generator, delegate { generator.Generate(null, IdentificationSettings.Deserialize()); },
+                ECDFCompaniesSettings.Settings.Values.Sum(l => l.Count), "Aucune déclaration eCDF n'est paramétrée : choisissez d'abord une société dans le menu eCDF.",
+                "Le fichier eCDF a été généré dans le dossier {0}.", Settings.Default.ECDFPath, RefreshType.ECDFSettings);
         }
         #endregion
     }

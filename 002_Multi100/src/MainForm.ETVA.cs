@@ -33,29 +33,7 @@ namespace Multi_100
 
         private void etvaToolStripMenuItem_DropDownOpening(object sender, EventArgs e)
         {
-            _etvaToolStripMenuItem.DropDownItems.Clear();
-            try
-            {
-                CompaniesSettings companiesSettings = CompaniesSettings.Deserialize();
-                if (companiesSettings != null && companiesSettings.Companies != null)
-                {
-                    foreach (Company company in companiesSettings.Companies.OrderBy(c => c.Designation))
-                    {
-                        ToolStripMenuItem item = this.AddMenuItem(_etvaToolStripMenuItem, company.Designation, new EventHandler(this.etvaCompanyToolStripMenuItem_Click));
-                        item.Tag = company;
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                Program.ShowExceptions(this, ex);
-            }
-            if (_etvaToolStripMenuItem.DropDownItems.Count == 0)
-            {
-                this.AddMenuItem(_etvaToolStripMenuItem, "(aucune société)", null).Enabled = false;
-            }
-            _etvaToolStripMenuItem.DropDownItems.Add(new ToolStripSeparator());
-            this.AddMenuItem(_etvaToolStripMenuItem, "Générer le fichier eTVA", new EventHandler(this.etvaGenerateToolStripMenuItem_Click));
+            this.FillCompaniesMenu(_etvaToolStripMenuItem, new EventHandler(this.etvaCompanyToolStripMenuItem_Click), "Générer le fichier eTVA", new EventHandler(this.etvaGenerateToolStripMenuItem_Click));
         }
 
         /// <summary>
@@ -86,50 +64,11 @@ namespace Multi_100
         /// </summary>
         private void etvaGenerateToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (Program.IsDemo || (!Program.IsPack && !Program.IsPackPlus))
-            {
-                MessageBox.Show(this, Resources.InformationFeatureNotAvailableDemoString, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                return;
-            }
-
-            if (ETVACompaniesSettings.Settings.Values.Sum(l => l.Count) == 0)
-            {
-                MessageBox.Show(this, "Aucune déclaration eTVA n'est paramétrée : choisissez d'abord une société dans le menu eTVA.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                return;
-            }
-
-            ProgressEndEventArgs end = null;
-            try
-            {
-                this.Cursor = Cursors.WaitCursor;
-                IdentificationSettings identification = IdentificationSettings.Deserialize();
-                ETVAFileGenerator generator = new ETVAFileGenerator();
-                generator.ProgressBegin += new EventHandler(this.Progressable_ProgressBegin);
-                generator.Progress += new ProgressEventHandler(this.Progressable_Progress);
-                generator.ProgressEnd += new ProgressEndEventHandler(this.Progressable_ProgressEnd);
-                generator.ProgressEnd += delegate(object s, ProgressEndEventArgs args) { end = args; };
-                // No output folder: the file goes to the eTVA folder of the options.
-                generator.Generate(null, identification);
-            }
-            catch (Exception ex)
-            {
-                Program.ShowExceptions(this, ex);
-                return;
-            }
-            finally
-            {
-                this.Cursor = Cursors.Default;
-            }
-
-            if (end != null && end.EndReason == EndReason.OnError)
-            {
-                MessageBox.Show(this, end.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
-            else if (end != null && end.EndReason == EndReason.Normally)
-            {
-                MessageBox.Show(this, string.Format("Le fichier eTVA a été généré dans le dossier {0}.", Classes.PathUtils.GetFullPath(Settings.Default.ETVAPath)), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                this.RefreshForms(RefreshType.ETVASettings);
-            }
+            ETVAFileGenerator generator = new ETVAFileGenerator();
+            // No output folder: the file goes to the eTVA folder of the options.
+            this.RunFilingGenerator(generator, delegate { generator.Generate(null, IdentificationSettings.Deserialize()); },
+                ETVACompaniesSettings.Settings.Values.Sum(l => l.Count), "Aucune déclaration eTVA n'est paramétrée : choisissez d'abord une société dans le menu eTVA.",
+                "Le fichier eTVA a été généré dans le dossier {0}.", Settings.Default.ETVAPath, RefreshType.ETVASettings);
         }
         #endregion
     }

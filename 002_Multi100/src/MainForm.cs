@@ -1,10 +1,12 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Multi_100.Classes;
 using Multi_100.Classes.Sage;
 using Multi_100.Enums;
 using Multi_100.Properties;
+using Multi_100.XSD.Settings.CompaniesSettings;
 using Pro;
 using Pro.Events;
 using Pro.Licensing;
@@ -58,6 +60,85 @@ namespace Multi_100
             }
             parent.DropDownItems.Add(item);
             return item;
+        }
+
+        /// <summary>
+        /// Lists the companies of the companies settings under a filing menu, each opening its
+        /// settings with companyClick, then the item that generates the filing file. The companies
+        /// are read each time the menu opens, so a company just added shows.
+        /// </summary>
+        private void FillCompaniesMenu(ToolStripMenuItem menu, EventHandler companyClick, string generateText, EventHandler generateClick)
+        {
+            menu.DropDownItems.Clear();
+            try
+            {
+                CompaniesSettings companiesSettings = CompaniesSettings.Deserialize();
+                if (companiesSettings != null && companiesSettings.Companies != null)
+                {
+                    foreach (Company company in companiesSettings.Companies.OrderBy(c => c.Designation))
+                    {
+                        this.AddMenuItem(menu, company.Designation, companyClick).Tag = company;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                Program.ShowExceptions(this, ex);
+            }
+            if (menu.DropDownItems.Count == 0)
+            {
+                this.AddMenuItem(menu, "(aucune société)", null).Enabled = false;
+            }
+            menu.DropDownItems.Add(new ToolStripSeparator());
+            this.AddMenuItem(menu, generateText, generateClick);
+        }
+
+        /// <summary>
+        /// Runs a filing file generator with its progress in the status bar, then says how it
+        /// ended; the output needs a Pack licence: the demo refuses it.
+        /// </summary>
+        private void RunFilingGenerator(IProgressable generator, Action generate, int declarationsCount, string noDeclarationMessage, string generatedFormat, string folder, RefreshType refreshType)
+        {
+            if (Program.IsDemo || (!Program.IsPack && !Program.IsPackPlus))
+            {
+                MessageBox.Show(this, Resources.InformationFeatureNotAvailableDemoString, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+            if (declarationsCount == 0)
+            {
+                MessageBox.Show(this, noDeclarationMessage, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+
+            ProgressEndEventArgs end = null;
+            try
+            {
+                this.Cursor = Cursors.WaitCursor;
+                generator.ProgressBegin += new EventHandler(this.Progressable_ProgressBegin);
+                generator.Progress += new ProgressEventHandler(this.Progressable_Progress);
+                generator.ProgressEnd += new ProgressEndEventHandler(this.Progressable_ProgressEnd);
+                generator.ProgressEnd += delegate(object s, ProgressEndEventArgs args) { end = args; };
+                generate();
+            }
+            catch (Exception ex)
+            {
+                Program.ShowExceptions(this, ex);
+                return;
+            }
+            finally
+            {
+                this.Cursor = Cursors.Default;
+            }
+
+            if (end != null && end.EndReason == EndReason.OnError)
+            {
+                MessageBox.Show(this, end.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            else if (end != null && end.EndReason == EndReason.Normally)
+            {
+                MessageBox.Show(this, string.Format(generatedFormat, PathUtils.GetFullPath(folder)), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                this.RefreshForms(refreshType);
+            }
         }
 
         /// <summary>
