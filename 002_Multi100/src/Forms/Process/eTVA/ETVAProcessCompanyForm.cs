@@ -519,11 +519,11 @@ namespace Multi_100.Forms.Process.eTVA
                             settingsDetailForm = new VATSettingsDetailVATAnnual2010Dialog((VATSettingsDetailVATAnnual2010)settings.VATSettingsDetail, settings.DeclarationCategory, settings.Year);
                             break;
                         case PeriodType.Y2011:
-                            settingsDetailForm = new VATSettingsDetailVATAnnual2010Dialog((VATSettingsDetailVATAnnual2011)settings.VATSettingsDetail, settings.DeclarationCategory, settings.Year);
+                            settingsDetailForm = new VATSettingsDetailVATAnnual2011Dialog((VATSettingsDetailVATAnnual2011)settings.VATSettingsDetail, settings.DeclarationCategory, settings.Year);
                             break;
                         case PeriodType.Y2012:
                         case PeriodType.Y2013:
-                            settingsDetailForm = new VATSettingsDetailVATAnnual2010Dialog((VATSettingsDetailVATAnnual2012)settings.VATSettingsDetail, settings.DeclarationCategory, settings.Year);
+                            settingsDetailForm = new VATSettingsDetailVATAnnual2012Dialog((VATSettingsDetailVATAnnual2012)settings.VATSettingsDetail, settings.DeclarationCategory, settings.Year);
                             break;
                         case PeriodType.R2010:
                             settingsDetailForm = new VATSettingsDetailSummaryDelivery2010Dialog((VATSettingsDetailSummaryDelivery2010)settings.VATSettingsDetail, _dossier, settings.DeclarationCategory, settings.DeclarationType, settings.Period, settings.Year);

@@ -1504,11 +1504,11 @@ namespace Multi_100.Forms.Report.VAT
                         f = new VATSettingsDetailVATAnnual2010Dialog((VATSettingsDetailVATAnnual2010)_detail, category, year);
                         break;
                     case PeriodType.Y2011:
-                        f = new VATSettingsDetailVATAnnual2010Dialog((VATSettingsDetailVATAnnual2011)_detail, category, year);
+                        f = new VATSettingsDetailVATAnnual2011Dialog((VATSettingsDetailVATAnnual2011)_detail, category, year);
                         break;
                     case PeriodType.Y2012:
                     case PeriodType.Y2013:
-                        f = new VATSettingsDetailVATAnnual2010Dialog((VATSettingsDetailVATAnnual2012)_detail, category, year);
+                        f = new VATSettingsDetailVATAnnual2012Dialog((VATSettingsDetailVATAnnual2012)_detail, category, year);
                         break;
                     case PeriodType.R2010:
                         f = new VATSettingsDetailSummaryDelivery2010Dialog((VATSettingsDetailSummaryDelivery2010)_detail, Program.Dossier, category, type, period, year);
