@@ -19,7 +19,7 @@ namespace Multi_100.Classes.VAT
     /// earlier periods that the user enters in the detail dialog. Each section shows a fixed
     /// number of lines; the lines beyond go to its annex.
     /// </summary>
-    public class SummaryDelivery2010 : VATDeclaration
+    public class SummaryDelivery2010 : Summary2010Base
     {
         #region Constants
 
@@ -383,40 +383,6 @@ namespace Multi_100.Classes.VAT
             _annexeII = _linesII.Skip(MaxLineTableII).ToList();
             _tableIII = Pad(_linesIII.Take(MaxLineTableIII).ToList(), MaxLineTableIII);
             _annexeIII = _linesIII.Skip(MaxLineTableIII).ToList();
-        }
-
-        private static List<T> Pad<T>(List<T> lines, int count) where T : new()
-        {
-            while (lines.Count < count)
-            {
-                lines.Add(new T());
-            }
-            return lines;
-        }
-
-        private static string GetAt(List<string> values, int index)
-        {
-            return index < values.Count ? values[index] : null;
-        }
-
-        /// <summary>
-        /// Reads the VAT number of the third party and splits it into its member state (the first
-        /// two letters) and the number that follows. A third party without a VAT number gives two
-        /// empty strings.
-        /// </summary>
-        private void SplitIdentifiant(string ctNum, out string country, out string number)
-        {
-            string identifiant = new F_COMPTET(SageConnection, ctNum).CT_IdentifiantFormatted;
-            if (identifiant.Length >= 2)
-            {
-                country = identifiant.Substring(0, 2).ToUpperInvariant();
-                number = identifiant.Substring(2);
-            }
-            else
-            {
-                country = string.Empty;
-                number = identifiant;
-            }
         }
 
         #endregion
