@@ -9,8 +9,9 @@ namespace Tests
     /// </summary>
     public class LicensingTests
     {
-        private static readonly Guid ProductGuid = new Guid("5b0d7a0e-2f52-4c7e-9a51-3c6de0f1a8b4");
-        private static readonly Version ProductVersion = new Version(3, 6, 0, 0);
+        // Another product's identity: no code computed here is valid for the program's own GUID and version.
+        private static readonly Guid ProductGuid = new Guid("0c4f2a9e-7d13-4b85-a6e2-91f3d8c5b470");
+        private static readonly Version ProductVersion = new Version(1, 2, 0, 0);
 
         private static ApplicationOptions PackOptions()
         {
@@ -67,7 +68,7 @@ namespace Tests
             Assert.Equal(date, dua.GetDateTimeFromString(code.Substring(0, 6) + "-" + code.Substring(6)));
             Assert.True(dua.IsValid(code, new DateTime(2027, 3, 31)));
             Assert.False(dua.IsValid(code, new DateTime(2027, 4, 1)));
-            Assert.False(new DUACode(ProductGuid, new Version(3, 7, 0, 0)).IsValid(code, new DateTime(2026, 1, 1)));
+            Assert.False(new DUACode(ProductGuid, new Version(1, 3, 0, 0)).IsValid(code, new DateTime(2026, 1, 1)));
         }
 
         [Fact]
