@@ -165,6 +165,37 @@ namespace Tests
             Assert.Equal(assets, balance.AssetsTotalN);
         }
 
+        /// <summary>
+        /// Two companies generated in one run, started at the beginning of a second: each has its
+        /// own file in the eCDF folder, although a file is named by the second it is written.
+        /// </summary>
+        [Fact]
+        public void EachCompanyOfOneRunHasItsOwnFile()
+        {
+            ECDFCompaniesSettings.Settings.Add(Acme(), Declarations2012());
+            ECDFSettings balance = new ECDFSettings("Standard", Resources.DeclarationCategoryBalanceString, Resources.BalanceDeclarationTypeFullString, 1, "2012", 1, "FR", 2);
+            balance.SettingsFile = "BILAN_ECDF_FR.xml";
+            balance.Detail = new ECDFSettingsDetailReferences();
+            Company beta = new Company
+            {
+                Identification = new Identification { Designation = "BETA Consulting", MatriculeNumber = "20104005678", RCSNumber = "B654321", VATNumber = "87654321" },
+                SageFile = new SageFile { FilePath = SageFixture.BetaFile, Login = "Gerant", Password = PasswordEncryptor.Encrypt("beta2012") }
+            };
+            ECDFCompaniesSettings.Settings.Add(beta, new List<ECDFSettings> { balance });
+            while (DateTime.Now.Millisecond > 50)
+            {
+                System.Threading.Thread.Sleep(5);
+            }
+
+            ProgressEndEventArgs end = Generate(Agent("ABC123"));
+
+            Assert.True(end.EndReason == EndReason.Normally, end.Message);
+            string[] files = Directory.GetFiles(Settings.Default.ECDFPath, "*.xml");
+            Assert.Equal(2, files.Length);
+            XElement betaDeclarer = files.Select(f => XDocument.Load(f).Descendants(Ecdf + "Declarer").Single()).Single(d => d.Element(Ecdf + "MatrNbr").Value == "20104005678");
+            Assert.Equal("CA_BILAN", (string)betaDeclarer.Element(Ecdf + "Declaration").Attribute("type"));
+        }
+
         [Fact]
         public void AnIncompleteIdentificationStopsTheFilingWithTheCodesMessage()
         {

@@ -1,10 +1,22 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Multi_100.Classes;
 using Multi_100.Classes.Sage;
 using Multi_100.Enums;
+using Multi_100.Forms.Process.eCDF;
+using Multi_100.Forms.Process.eTVA;
+using Multi_100.Forms.Report.Balance;
+using Multi_100.Forms.Report.OtherReports;
+using Multi_100.Forms.Report.Statement;
+using Multi_100.Forms.Report.VAT;
+using Multi_100.Forms.Sage;
+using Multi_100.Forms.Setting;
+using Multi_100.Forms.Setting.Balance;
+using Multi_100.Forms.Setting.OtherReports;
+using Multi_100.Forms.Setting.Statement;
 using Multi_100.Properties;
 using Multi_100.XSD.Settings.CompaniesSettings;
 using Pro;
@@ -175,14 +187,30 @@ namespace Multi_100
 
         #region Public methods
         /// <summary>
-        /// Refreshes the MDI children that show data, after a form changed what the type names.
+        /// The windows that show what each RefreshType names; the form that reports a change is
+        /// not among them, unless it lists what it changed.
+        /// </summary>
+        private static readonly Dictionary<RefreshType, Type[]> _refreshedForms = new Dictionary<RefreshType, Type[]>
+        {
+            { RefreshType.Company, new[] { typeof(CompaniesForm) } },
+            { RefreshType.BalanceSettings, new[] { typeof(BalanceSettingsForm), typeof(BalanceForm), typeof(GeneralAccountsForm) } },
+            { RefreshType.StatementModel, new[] { typeof(StatementModelsForm), typeof(StatementForm), typeof(CompanyForm) } },
+            { RefreshType.StatementSettings, new[] { typeof(StatementSettingsForm), typeof(StatementForm), typeof(GeneralAccountsForm) } },
+            { RefreshType.OtherReportsSettings, new[] { typeof(OtherReportsSettingsForm), typeof(OtherReportsForm), typeof(GeneralAccountsForm) } },
+            { RefreshType.VATSettings, new[] { typeof(DeclarationsForm) } },
+            { RefreshType.ECDFSettings, new[] { typeof(ECDFHistoryForm) } },
+            { RefreshType.ETVASettings, new[] { typeof(ETVAHistoryForm) } }
+        };
+
+        /// <summary>
+        /// Refreshes the MDI children that show what the type names, after a form changed it.
         /// </summary>
         public void RefreshForms(RefreshType type)
         {
             foreach (Form form in this.MdiChildren)
             {
                 IRefreshable refreshable = form as IRefreshable;
-                if (refreshable != null)
+                if (refreshable != null && _refreshedForms[type].Contains(form.GetType()))
                 {
                     refreshable.Refresh();
                 }

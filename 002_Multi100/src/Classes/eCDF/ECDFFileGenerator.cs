@@ -449,6 +449,10 @@ namespace Multi_100.Classes.eCDF
                         }
                         eCDFDeclarationsAdditionalData.Serialize(additionalData, dossier.D_RaisonSoc, declarations.FileReference);
 
+                        // The file is named by its creation second: the next company waits for
+                        // a new second, or its file would overwrite this one in the output folder.
+                        System.Threading.Thread.Sleep(1000);
+
                         // This check follows writing, so a cancel raised during serialization
                         // keeps this company's files and stops before the next company.
                         if (_cancel)
