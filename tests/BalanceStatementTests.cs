@@ -94,6 +94,11 @@ namespace Tests
             Assert.Equal(126260.76m, balance.AssetsTotalN);
             Assert.Equal(126260.76m, balance.LiabilitiesTotalN);
             Assert.Equal(6824.25m, balance.Liabilities.Single(l => l.IsResult).AmountN);
+
+            // On 30 June the bank 512100 is in credit (23,820.00): a debt to the bank, so the
+            // result is still class 7 less class 6 of the half-year.
+            Balance halfYear = GenerateBalance(BalanceSettings.Deserialize("Standard", BalanceFile), Start2012, new DateTime(2012, 6, 30));
+            Assert.Equal(570.25m, halfYear.Liabilities.Single(l => l.IsResult).AmountN);
         }
 
         [Fact]

@@ -167,7 +167,9 @@ namespace Tests
 
         /// <summary>
         /// Two companies generated in one run, started at the beginning of a second: each has its
-        /// own file in the eCDF folder, although a file is named by the second it is written.
+        /// own file in the eCDF folder, although a file is named by the second it is written. The
+        /// balance of BETA, whose bank is in credit at the end of 2012, gives as its result the
+        /// loss of its statement.
         /// </summary>
         [Fact]
         public void EachCompanyOfOneRunHasItsOwnFile()
@@ -193,7 +195,9 @@ namespace Tests
             string[] files = Directory.GetFiles(Settings.Default.ECDFPath, "*.xml");
             Assert.Equal(2, files.Length);
             XElement betaDeclarer = files.Select(f => XDocument.Load(f).Descendants(Ecdf + "Declarer").Single()).Single(d => d.Element(Ecdf + "MatrNbr").Value == "20104005678");
-            Assert.Equal("CA_BILAN", (string)betaDeclarer.Element(Ecdf + "Declaration").Attribute("type"));
+            XElement betaBalance = betaDeclarer.Element(Ecdf + "Declaration");
+            Assert.Equal("CA_BILAN", (string)betaBalance.Attribute("type"));
+            Assert.Equal(-3340.00m, Field(betaBalance, "307"));
         }
 
         [Fact]

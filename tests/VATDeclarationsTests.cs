@@ -83,7 +83,9 @@ namespace Tests
 
         /// <summary>
         /// First quarter 2012: the base at the normal rate (tax code V17 on the income accounts,
-        /// not the VAT lines that carry the same code) and its tax at the form's 15 %.
+        /// not the VAT lines that carry the same code) and its tax at the form's 15 %, and the
+        /// base of the intra-community acquisition of AC120007 (code AID on 601000, not its VAT
+        /// lines) with its tax.
         /// </summary>
         [Fact]
         public void QuarterlyDeclarationTaxesTheBaseOfTheQuarterAtTheFormRate()
@@ -99,6 +101,8 @@ namespace Tests
                 Assert.Equal(42593.25m, vat.Box03);
                 Assert.Equal(31422.50m, vat.Box32);
                 Assert.Equal(4713.38m, vat.Box37);
+                Assert.Equal(2500.00m, vat.Box43);
+                Assert.Equal(375.00m, vat.Box48);
             }
         }
 
@@ -155,33 +159,42 @@ namespace Tests
         }
 
         /// <summary>
-        /// 2012: the sales of accounts 70 over the year, and the regime and the total typed in
-        /// the detail dialog, with the bounds of the year that the form writes into the detail.
+        /// 2012: the sales of accounts 70 over the year, and the bases by rate, the
+        /// intra-community acquisitions and the deductible VAT of the annual model equal the sums
+        /// of the twelve monthly declarations of the same year, so the tax due and the deductible
+        /// VAT of the year are those of its months.
         /// </summary>
         [Fact]
-        public void AnnualDeclarationHoldsTheSalesOfTheYearAndTheDetail()
+        public void AnnualDeclarationIsTheSumOfTheMonthsOfItsYear()
         {
             using (SageConnection connection = OpenAcme())
             {
+                VATSettings monthly = Model("MQ2012");
+                List<VATMonthlyQuarterly2012> months = new List<VATMonthlyQuarterly2012>();
+                for (int month = 1; month <= 12; month++)
+                {
+                    VATMonthlyQuarterly2012 declaration = new VATMonthlyQuarterly2012(DeclarationType.Monthly, (Month)month, 2012, monthly, Program.Dossier, Program.Fiscal, connection);
+                    declaration.Generate();
+                    declaration.FillVATSettingsDetail(new VATSettingsDetailVATMonthlyQuarterly2012(monthly));
+                    months.Add(declaration);
+                }
                 VATSettings settings = Model("Y2012");
                 VATAnnual2012 vat = new VATAnnual2012(DeclarationType.Annual, 2012, settings, Program.Dossier, Program.Fiscal, Program.GeneralAccounts, Program.TaxCodes, connection);
-                VATSettingsDetailVATAnnual2012 detail = new VATSettingsDetailVATAnnual2012(settings);
-                detail.Box204 = true;
-                detail.Box206 = "214019.25";
-                detail.Box233 = 1;
-                detail.Box234 = 1;
-                detail.Box235 = 31;
-                detail.Box236 = 12;
 
                 vat.Generate();
-                vat.FillVATSettingsDetail(detail);
+                vat.FillVATSettingsDetail(new VATSettingsDetailVATAnnual2012(settings));
 
-                Assert.Equal(214019.25m, vat.Box001);
                 Assert.Equal(214019.25m, vat.Box012);
-                Assert.True(vat.Box204);
-                Assert.Equal("214019.25", vat.Box206);
-                Assert.Equal(31, vat.Box235);
-                Assert.Equal(12, vat.Box236);
+                Assert.Equal(months.Sum(m => m.Box32), vat.Box029);
+                Assert.Equal(months.Sum(m => m.Box33), vat.Box030);
+                Assert.Equal(months.Sum(m => m.Box34), vat.Box031);
+                Assert.Equal(months.Sum(m => m.Box35), vat.Box032);
+                Assert.Equal(months.Sum(m => m.Box43), vat.Box047);
+                // The tax of a month is rounded to the cent, that of the year once.
+                Assert.InRange(months.Sum(m => m.Box42 + m.Box52) - (vat.Box046 + vat.Box056), -0.10m, 0.10m);
+                Assert.Equal(months.Sum(m => m.Box31), vat.Box102);
+                Assert.NotEqual(0m, vat.Box076);
+                Assert.NotEqual(0m, vat.Box102);
             }
         }
 
