@@ -150,6 +150,33 @@ namespace Tests
         }
 
         /// <summary>
+        /// Without the empty sections: a title stays over its section with amounts (sales, class
+        /// 70), and a title whose only section has none goes with it.
+        /// </summary>
+        [Fact]
+        public void WithoutEmptySectionsTheTitlesOfSectionsWithAmountsStay()
+        {
+            Section products = NewSection("1", SectionType.Title);
+            Section sales = NewSection("2", SectionType.Configurable, NewClause(ClauseType.Like, SensType.Both, "70"));
+            sales.Parent = "1";
+            Section charges = NewSection("4", SectionType.Title);
+            Section none = NewSection("5", SectionType.Configurable, NewClause(ClauseType.In, SensType.Both, "999999"));
+            none.Parent = "4";
+            OtherReportsSettings settings = new OtherReportsSettings() { Name = "Essai", Sections = new List<Section>() { products, sales, charges, none } };
+
+            using (SageConnection connection = OpenAcme())
+            {
+                OtherReports report = new OtherReports(new DateTime(2012, 1, 1), new DateTime(2012, 12, 31), new DateTime(2011, 1, 1), new DateTime(2011, 12, 31), null, false, settings, connection)
+                {
+                    PrintEmpty = false
+                };
+                report.Generate();
+
+                Assert.Equal(new[] { "1", "2" }, report.Lines.Select(l => l.Id));
+            }
+        }
+
+        /// <summary>
         /// Signs and clause directions on 411000 (2012: 246,465.36 debit, 231,766.87 credit), with
         /// the entries loaded one by one and summed per account (the "optimization" setting): a
         /// section without negation counts debit minus credit, NegateType Debit the reverse, and a

@@ -678,6 +678,15 @@ namespace Multi_100.Classes.OtherReports
 
                     if (otherReportsLine.IsDetailedN || otherReportsLine.IsDetailedN1)
                     {
+                        // The titles above a section with amounts are kept with it.
+                        OtherReportsLine parentLine = otherReportsLines.Where(l => l.Id == otherReportsLine.Parent).FirstOrDefault();
+                        while (parentLine != null)
+                        {
+                            parentLine.IsDetailedN = parentLine.IsDetailedN || otherReportsLine.IsDetailedN;
+                            parentLine.IsDetailedN1 = parentLine.IsDetailedN1 || otherReportsLine.IsDetailedN1;
+                            parentLine = otherReportsLines.Where(l => l.Id == parentLine.Parent).FirstOrDefault();
+                        }
+
                         // A total that references a group with activity is marked as detailed too.
                         // This search works on [id] references only, which exist only after
                         // FillTotals.

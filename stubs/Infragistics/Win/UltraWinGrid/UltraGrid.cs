@@ -12,6 +12,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
+using Infragistics.Win.UltraWinMaskedEdit;
 
 namespace Infragistics.Win.UltraWinGrid
 {
@@ -533,6 +534,8 @@ namespace Infragistics.Win.UltraWinGrid
                     ((DataGridViewTextBoxColumn)gridColumn).MaxInputLength = column.MaxLength;
                 if (!string.IsNullOrEmpty(column.Format))
                     gridColumn.DefaultCellStyle.Format = column.Format;
+                if (!string.IsNullOrEmpty(column.MaskInput))
+                    gridColumn.DefaultCellStyle.Format = MaskFormat(column.MaskInput, column.MaskDisplayMode);
                 if (column.CellAppearance != null)
                 {
                     if (column.CellAppearance.TextHAlign != HAlign.Default)
@@ -543,6 +546,21 @@ namespace Infragistics.Win.UltraWinGrid
                         gridColumn.DefaultCellStyle.ForeColor = column.CellAppearance.ForeColor;
                 }
             }
+        }
+
+        /// <summary>
+        /// .NET format of a numeric mask such as "{LOC}nnn.nn %": the digits after the point give
+        /// the decimals (in the culture's separator); the literals after the digits are shown
+        /// unless the display mode is Raw.
+        /// </summary>
+        private static string MaskFormat(string mask, MaskMode displayMode)
+        {
+            string digits = mask.Replace("{LOC}", string.Empty);
+            int end = digits.LastIndexOf('n') + 1;
+            int point = digits.IndexOf('.');
+            string format = (point < 0 || point > end) ? "0" : "0." + new string('0', end - point - 1);
+            string literals = digits.Substring(end);
+            return (displayMode == MaskMode.Raw || literals.Length == 0) ? format : format + "'" + literals + "'";
         }
 
         private static DataGridViewContentAlignment ToAlignment(HAlign align)

@@ -811,12 +811,12 @@ namespace Multi_100.Forms.Process.eTVA
         private void FillPeriod(DeclarationType type)
         {
             // ComponentFiller returns DateTime.MinValue when it has no date to suggest. In that
-            // case the year is left alone.
+            // case, or when the list does not hold that year, the year is left alone.
             DateTime today = ComponentFiller.FillPeriod(cbPeriod, type);
 
             lblPeriod.Enabled = cbPeriod.Enabled;
 
-            if (today != DateTime.MinValue)
+            if (today != DateTime.MinValue && cbYear.Items.Contains(today.Year))
             {
                 cbYear.SelectedItem = today.Year;
             }

@@ -77,6 +77,8 @@ namespace Multi_100.Forms.Report.OtherReports
             FillOtherReports();
             if (cbOtherReports.Items.Count == 0) { cbOtherReports.SelectedIndex = -1; }
             else { cbOtherReports.SelectedIndex = 0; }
+            // An index already at -1 raises no event, so the state is set here as well.
+            btnGenerate.Enabled = cbOtherReports.SelectedIndex != -1;
 
             #endregion
 

@@ -1212,7 +1212,8 @@ namespace Multi_100.Forms.Report.VAT
             lblPeriod.Enabled = cbPeriod.Enabled;
             //result : la période correspondant à la date precédente
             //Si elle éxiste, sélection de la nouvelle période correspondant à l'ancienne
-            if (date != DateTime.MinValue)
+            // A year missing from the list is not assigned: Mono would clear the selection.
+            if (date != DateTime.MinValue && cbYear.Items.Contains(date.Year))
             {
                 // Setting the year fires cbYear_SelectedIndexChanged and, through it,
                 // FillParameters.
