@@ -40,6 +40,23 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// The Immo file that File > Open takes under Pack Plus (the code behind that check):
+        /// ACME.imo beside ACME.mae, without a question; BETA has none, so the question decides
+        /// between opening without it (an empty name) and stopping (null).
+        /// </summary>
+        [Fact]
+        public void ImmoFileBesideTheAccountingFileIsTakenElseTheUserIsAsked()
+        {
+            int asked = 0;
+            Assert.Equal(System.IO.Path.Combine(SageFixture.Folder, "ACME.imo"), MainForm.GetImmoFile(SageFixture.AcmeFile, () => { asked++; return false; }));
+            Assert.Equal(0, asked);
+
+            Assert.Equal(string.Empty, MainForm.GetImmoFile(SageFixture.BetaFile, () => { asked++; return true; }));
+            Assert.Null(MainForm.GetImmoFile(SageFixture.BetaFile, () => { asked++; return false; }));
+            Assert.Equal(2, asked);
+        }
+
         [Fact]
         public void WrongPasswordIsRefusedAndAnotherFileOpensItsOwnData()
         {

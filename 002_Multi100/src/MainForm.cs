@@ -315,11 +315,22 @@ namespace Multi_100
         {
             this.CloseFile();
 
+            // Pack Plus opens the Immo file of the company with its accounting file.
+            string fileNameImmo = null;
+            if (Program.IsPackPlus)
+            {
+                fileNameImmo = GetImmoFile(fileName, () => MessageBox.Show(this, Resources.QuestionFileImmoNotFoundString, Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes);
+                if (fileNameImmo == null)
+                {
+                    return false;
+                }
+            }
+
             SageConnection connection;
             try
             {
                 this.Cursor = Cursors.WaitCursor;
-                connection = SageConnectionUtils.CreateAndOpen(Program.SageConnectionType, fileName, login, password, Settings.Default.SageVersion);
+                connection = SageConnectionUtils.CreateAndOpen(Program.SageConnectionType, fileName, fileNameImmo, login, password, Settings.Default.SageVersion);
             }
             catch (Exception ex)
             {
@@ -358,6 +369,21 @@ namespace Multi_100
             Program.Password = password;
             this.SetStatus();
             return true;
+        }
+
+        /// <summary>
+        /// The Immo file of an accounting file: the file of the same name beside it (ACME.imo
+        /// beside ACME.mae). When there is none, goOnWithout asks whether to open without it:
+        /// yes gives an empty name, no gives null, and the open stops.
+        /// </summary>
+        internal static string GetImmoFile(string fileNameCpta, Func<bool> goOnWithout)
+        {
+            string fileNameImmo = Path.ChangeExtension(fileNameCpta, "imo");
+            if (File.Exists(fileNameImmo))
+            {
+                return fileNameImmo;
+            }
+            return goOnWithout() ? string.Empty : null;
         }
 
         /// <summary>
