@@ -6,5 +6,9 @@ export MONO_IOMAP=all
 dotnet build Multi100.slnx -c Release -nologo -v minimal
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+# The tax codes reallocation test builds its form, which needs an X display: Xvfb gives one
+# where there is none.
+display=()
+[ -n "${DISPLAY:-}" ] || display=(xvfb-run -a)
 # -noshadow: the native stand-ins are found beside the assemblies, not in a shadow copy.
-mono "$runner" tests/bin/Release/net48/Tests.dll -noshadow
+"${display[@]}" mono "$runner" tests/bin/Release/net48/Tests.dll -noshadow

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Multi_100;
 using Multi_100.Classes.Sage;
 using Multi_100.Classes.VAT;
@@ -176,15 +178,46 @@ namespace Tests
 
         #region Tax codes reallocation
 
+        /// <summary>
+        /// The form as its Load leaves it (lists filled from Program), then the choices of a
+        /// user: a period, a journal (null for all journals, index 0), the source and target
+        /// codes (null for "no tax code", index 0) and the account typed last. Returns what the
+        /// form's Générer runs.
+        /// </summary>
+        private static int Reallocate(DateTime start, DateTime stop, string account, string journal, string from, string to)
+        {
+            using (TaxCodesReallocationForm form = new TaxCodesReallocationForm())
+            {
+                Func<string, object> member = name => typeof(TaxCodesReallocationForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                Func<string, object[], object> call = (name, arguments) => typeof(TaxCodesReallocationForm).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, arguments);
+                // The binding context that showing the form would give its bound lists.
+                form.BindingContext = new BindingContext();
+                call("TaxCodesReallocationForm_Load", new object[] { form, EventArgs.Empty });
+
+                ((DateTimePicker)member("dtpPeriodStart")).Value = start;
+                ((DateTimePicker)member("dtpPeriodStop")).Value = stop;
+                ((ComboBox)member("cbJournalCodes")).SelectedIndex = journal == null ? 0 : Program.JournalCodes.OrderBy(j => j.JO_Num).ToList().FindIndex(j => j.JO_Num == journal) + 1;
+                ((ComboBox)member("cbTaxCodesFrom")).SelectedIndex = TaxCodeIndex(from);
+                ((ComboBox)member("cbTaxCodesTo")).SelectedIndex = TaxCodeIndex(to);
+                ((ComboBox)member("cbGeneralAccounts")).Text = account;
+                return (int)call("Reallocate", null);
+            }
+        }
+
+        private static int TaxCodeIndex(string taxCode)
+        {
+            return taxCode == null ? 0 : Program.TaxCodes.OrderBy(t => t.TA_Code).ToList().FindIndex(t => t.TA_Code == taxCode) + 1;
+        }
+
         [Fact]
         public void ReallocationGivesTheEntriesOfOneAccountAndPeriodTheNewCode()
         {
             Assert.Equal("", TaxCodeOf(UncodedEntry));
             try
             {
-                // As the form runs it: April 2012, account 606100, all journals, from no tax code
-                // to A17, matched entries left out.
-                int count = TaxCodesReallocationForm.Reallocate(_connection, new DateTime(2012, 4, 1), new DateTime(2012, 4, 30, 23, 59, 59), "606100", null, null, "A17", false);
+                // April 2012, account 606100, all journals, from no tax code to A17, matched
+                // entries left out.
+                int count = Reallocate(new DateTime(2012, 4, 1), new DateTime(2012, 4, 30, 23, 59, 59), "606100", null, null, "A17");
 
                 Assert.Equal(1, count);
                 Assert.Equal("A17", TaxCodeOf(UncodedEntry));
@@ -203,16 +236,16 @@ namespace Tests
             try
             {
                 // Another journal, then a period that ends the day before the entry: nothing.
-                Assert.Equal(0, TaxCodesReallocationForm.Reallocate(_connection, start, new DateTime(2012, 4, 30), "6061", "VTE", null, "A08", false));
-                Assert.Equal(0, TaxCodesReallocationForm.Reallocate(_connection, start, new DateTime(2012, 4, 13), "6061", "ACH", null, "A08", false));
+                Assert.Equal(0, Reallocate(start, new DateTime(2012, 4, 30), "6061", "VTE", null, "A08"));
+                Assert.Equal(0, Reallocate(start, new DateTime(2012, 4, 13), "6061", "ACH", null, "A08"));
                 Assert.Equal("", TaxCodeOf(UncodedEntry));
 
                 // The entry's own day (JM_Date 1 April + EC_Jour 14 - 1) and journal.
-                Assert.Equal(1, TaxCodesReallocationForm.Reallocate(_connection, start, new DateTime(2012, 4, 14), "6061", "ACH", null, "A08", false));
+                Assert.Equal(1, Reallocate(start, new DateTime(2012, 4, 14), "6061", "ACH", null, "A08"));
                 Assert.Equal("A08", TaxCodeOf(UncodedEntry));
 
                 // No target code clears the code again.
-                Assert.Equal(1, TaxCodesReallocationForm.Reallocate(_connection, start, new DateTime(2012, 4, 14), "6061", "ACH", "A08", null, false));
+                Assert.Equal(1, Reallocate(start, new DateTime(2012, 4, 14), "6061", "ACH", "A08", null));
                 Assert.Equal("", TaxCodeOf(UncodedEntry));
             }
             finally

@@ -182,7 +182,7 @@ namespace Multi_100
                 Fields.Add("FA_Prorata01", new Pro.Sage.Data.SageField("FA_Prorata01", Pro.Sage.Data.SageDbType.SmallInt, null));
                 // The database type is Float although the property exposes decimal; values pass
                 // through this field with that declared type when written back.
-                Fields.Add("FA_BaseAmort", new Pro.Sage.Data.SageField("FA_BaseAmort", Pro.Sage.Data.SageDbType.Numeric, null));
+                Fields.Add("FA_BaseAmort", new Pro.Sage.Data.SageField("FA_BaseAmort", Pro.Sage.Data.SageDbType.Float, null));
                 Fields.Add("FA_Stat01", new Pro.Sage.Data.SageField("FA_Stat01", Pro.Sage.Data.SageDbType.VarChar, null));
 
                 // FA_CodeFamille is the only key column, matching the single-code WHERE clause

@@ -228,7 +228,9 @@ namespace Multi_100
 
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            this.CloseFile();
+            // This window's own close has already raised FormClosing on its MDI children: only
+            // the file is closed here, so that they do not go through it a second time.
+            this.CloseConnection();
             Settings.Default.Save();
         }
         #endregion
@@ -395,6 +397,14 @@ namespace Multi_100
             {
                 form.Close();
             }
+            this.CloseConnection();
+        }
+
+        /// <summary>
+        /// Closes the connection of the open file and forgets its data.
+        /// </summary>
+        private void CloseConnection()
+        {
             if (Program.SageConnection != null)
             {
                 try

@@ -137,8 +137,8 @@ namespace Multi_100.Classes.Sage
             sageParams.Add(new SageParameter("@DO_MajCpta", SageDbType.SmallInt, DO_MajCpta));
             // Decimal amounts are compared by equality too, so a caller must pass the stored
             // amount itself and not a rounded figure.
-            sageParams.Add(new SageParameter("@DO_ValDeb", SageDbType.Numeric, DO_ValDeb));
-            sageParams.Add(new SageParameter("@DO_Dotation", SageDbType.Numeric, DO_Dotation));
+            sageParams.Add(new SageParameter("@DO_ValDeb", SageDbType.Decimal, DO_ValDeb));
+            sageParams.Add(new SageParameter("@DO_Dotation", SageDbType.Decimal, DO_Dotation));
             sageParams.Add(new SageParameter("@CE_No", SageDbType.Int, CE_No));
             sageParams.Add(new SageParameter("@DO_DateDeb", SageDbType.DateTime, DO_DateDeb));
             sageParams.Add(new SageParameter("@DO_DateFin", SageDbType.DateTime, DO_DateFin));
@@ -378,8 +378,8 @@ namespace Multi_100.Classes.Sage
             base.Fields.Add("DO_FinExo", new SageField("DO_FinExo", SageDbType.DateTime, null));
             base.Fields.Add("DO_Etat", new SageField("DO_Etat", SageDbType.SmallInt, null));
             base.Fields.Add("DO_MajCpta", new SageField("DO_MajCpta", SageDbType.SmallInt, null));
-            base.Fields.Add("DO_ValDeb", new SageField("DO_ValDeb", SageDbType.Numeric, null));
-            base.Fields.Add("DO_Dotation", new SageField("DO_Dotation", SageDbType.Numeric, null));
+            base.Fields.Add("DO_ValDeb", new SageField("DO_ValDeb", SageDbType.Decimal, null));
+            base.Fields.Add("DO_Dotation", new SageField("DO_Dotation", SageDbType.Decimal, null));
             base.Fields.Add("CE_No", new SageField("CE_No", SageDbType.Int, null));
             base.Fields.Add("DO_DateDeb", new SageField("DO_DateDeb", SageDbType.DateTime, null));
             base.Fields.Add("DO_DateFin", new SageField("DO_DateFin", SageDbType.DateTime, null));

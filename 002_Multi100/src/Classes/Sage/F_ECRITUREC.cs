@@ -304,7 +304,7 @@ namespace Multi_100.Classes.Sage
             Fields.Add("CT_Num", new SageField("CT_Num", SageDbType.Char, null));
             Fields.Add("EC_Sens", new SageField("EC_Sens", SageDbType.SmallInt, null));
             // Declared as Float in the database but exposed as decimal? by EC_Montant.
-            Fields.Add("EC_Montant", new SageField("EC_Montant", SageDbType.Numeric, null));
+            Fields.Add("EC_Montant", new SageField("EC_Montant", SageDbType.Float, null));
             Fields.Add("CT_NumCont", new SageField("CT_NumCont", SageDbType.Char, null));
             Fields.Add("TA_Code", new SageField("TA_Code", SageDbType.Char, null));
             Fields.Add("EC_Norme", new SageField("EC_Norme", SageDbType.SmallInt, null));

@@ -258,7 +258,7 @@ namespace Multi_100.Classes.Sage
         private void CreateFields()
         {
             base.Fields.Add("TA_Intitule", new SageField("TA_Intitule", SageDbType.Char, null));
-            base.Fields.Add("TA_Taux", new SageField("TA_Taux", SageDbType.Numeric, null));
+            base.Fields.Add("TA_Taux", new SageField("TA_Taux", SageDbType.Decimal, null));
             base.Fields.Add("CG_Num", new SageField("CG_Num", SageDbType.Char, string.Empty));
             base.Fields.Add("TA_No", new SageField("TA_No", SageDbType.Int, 0));
             base.Fields.Add("TA_Code", new SageField("TA_Code", SageDbType.Char, string.Empty));

@@ -160,39 +160,28 @@ namespace Multi_100.Forms.Process {
 
 		private int Reallocate() {
 
-			// Index 0 is the "all journals" placeholder, which has no JO_Num.
-			string journalCode = this.cbJournalCodes.SelectedIndex != 0 ? ((F_JOURNAUX) this.cbJournalCodes.SelectedItem).JO_Num : null;
-
-			return Reallocate(Program.SageConnection, this.dtpPeriodStart.Value, this.dtpPeriodStop.Value, this.cbGeneralAccounts.Text, journalCode,
-				((F_TAXE) this.cbTaxCodesFrom.SelectedItem).TA_Code, ((F_TAXE) this.cbTaxCodesTo.SelectedItem).TA_Code, this.cbInclude.Checked);
-		}
-		/// <summary>
-		/// Changes the tax code of the entries the form's choices select and returns their number;
-		/// apart from the form's controls, so that it runs where no form can be built.
-		/// </summary>
-		internal static int Reallocate(SageConnection sageConnection, DateTime start, DateTime stop, string generalAccount, string journalCode, string taxCodeFrom, string taxCodeTo, bool includeMatched) {
-
 			int count = 0;
 
-			using (SageCommand command = sageConnection.CreateCommand()) {
+			using (SageCommand command = Program.SageConnection.CreateCommand()) {
 				List<SageParameter> parameters = new List<SageParameter>();
-				parameters.Add(new SageParameter("@start", SageDbType.DateTime, start));
-				parameters.Add(new SageParameter("@stop", SageDbType.DateTime, stop));
+				parameters.Add(new SageParameter("@start", SageDbType.DateTime, this.dtpPeriodStart.Value));
+				parameters.Add(new SageParameter("@stop", SageDbType.DateTime, this.dtpPeriodStop.Value));
 				// Prefix match: typing "401" matches every account starting with 401.
 				// CanReallocate keeps the text from being empty, which would match all accounts.
-				parameters.Add(new SageParameter("@CG_Num", SageDbType.VarChar, generalAccount + "%"));
+				parameters.Add(new SageParameter("@CG_Num", SageDbType.VarChar, this.cbGeneralAccounts.Text + "%"));
 
-				// No journal code (the "all journals" placeholder) adds no journal filter.
-				if (journalCode != null) {
-					parameters.Add(new SageParameter("@JO_Num", SageDbType.VarChar, journalCode));
+				// Index 0 is the "all journals" placeholder, which has no JO_Num, so no journal
+				// filter is added.
+				if (this.cbJournalCodes.SelectedIndex != 0) {
+					parameters.Add(new SageParameter("@JO_Num", SageDbType.VarChar, ((F_JOURNAUX) this.cbJournalCodes.SelectedItem).JO_Num));
 				}
 				// The placeholder at index 0 has no TA_Code. As a source it matches entries with
 				// no tax code (IS NULL below); as a target it writes NULL, clearing the code.
-				if (!String.IsNullOrEmpty(taxCodeFrom)) {
-					parameters.Add(new SageParameter("@TA_CodeFrom", SageDbType.VarChar, taxCodeFrom));
+				if (!String.IsNullOrEmpty(((F_TAXE) this.cbTaxCodesFrom.SelectedItem).TA_Code)) {
+					parameters.Add(new SageParameter("@TA_CodeFrom", SageDbType.VarChar, ((F_TAXE)this.cbTaxCodesFrom.SelectedItem).TA_Code));
 				}
-				if (!String.IsNullOrEmpty(taxCodeTo)) {
-					parameters.Add(new SageParameter("@TA_CodeTo", SageDbType.VarChar, taxCodeTo));
+				if (!String.IsNullOrEmpty(((F_TAXE) this.cbTaxCodesTo.SelectedItem).TA_Code)) {
+					parameters.Add(new SageParameter("@TA_CodeTo", SageDbType.VarChar, ((F_TAXE)this.cbTaxCodesTo.SelectedItem).TA_Code));
 				}
 				else {
 					parameters.Add(new SageParameter("@TA_CodeTo", SageDbType.VarChar, DBNull.Value));
@@ -203,15 +192,15 @@ namespace Multi_100.Forms.Process {
 				// itself and EC_Jour 15 gives fourteen days later.
 				command.CommandText += " WHERE (JM_Date + EC_Jour - 1) BETWEEN @start AND @stop";
 				command.CommandText += " AND CG_Num LIKE @CG_Num";
-				if (journalCode != null) {
+				if (this.cbJournalCodes.SelectedIndex != 0) {
 					command.CommandText += " AND JO_Num=@JO_Num";
 				}
-				if (!includeMatched) {
+				if (!this.cbInclude.Checked) {
 					// Unless matched entries are included, only entries with EC_Lettre 0 are
 					// changed.
 					command.CommandText += " AND EC_Lettre=0";
 				}
-				if (!String.IsNullOrEmpty(taxCodeFrom)) {
+				if (!String.IsNullOrEmpty(((F_TAXE) this.cbTaxCodesFrom.SelectedItem).TA_Code)) {
 					command.CommandText += " AND TA_Code=@TA_CodeFrom";
 				}
 				else {

@@ -123,9 +123,8 @@ namespace Multi_100.Forms.Process.eCDF
         {
             // Free.
             fileSystemWatcher.EnableRaisingEvents = false;
-            // Raising is stopped so no refresh runs while the form closes. The watcher is not
-            // disposed here: closing the main window raises FormClosing on this form twice (once
-            // for the MDI parent, once from CloseFile), and Mono refuses a disposed watcher.
+            // Raising is stopped before disposing so no refresh runs while the form closes.
+            fileSystemWatcher.Dispose();
 
             // Save.
             UserSettings.SaveFormUserSettings(this);
