@@ -86,7 +86,7 @@ namespace Pro.Globalization
         /// <returns>true si la date correspond à un jour férié; sinon false.</returns>
         public bool IsHoliday(DateTime date)
         {
-            return GetHolidays(date.Year).Contains(new Holiday(date));
+            return GetHolidays(date.Year).Contains(new Holiday(date.Date));
         }
 
         /// <summary>
