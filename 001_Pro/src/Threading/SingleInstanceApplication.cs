@@ -68,7 +68,10 @@ namespace Pro.Threading
             {
                 if (_mutex != null && _isMutexOwned)
                 {
-                    _mutex.ReleaseMutex(); // Release ownership of the system mutex.
+                    if (disposing)
+                    {
+                        _mutex.ReleaseMutex(); // Release ownership of the system mutex.
+                    }
                     _mutex.Close();
                     _mutex = null;
                     _isMutexOwned = false;
