@@ -209,6 +209,7 @@ namespace Pro.UserSettings
                         item.Mandatory = value.Mandatory;
                         item.Index = value.Index;
                         item.Visible = value.Visible;
+                        item.Size = value.Size;
                         found = true;
                         break;
                     }
