@@ -230,7 +230,7 @@ namespace Multi_100.Classes.COA
                     {
                         // Each pass replaces one "{id}" reference. A total that is not yet
                         // calculated is inlined as "(its own formula)" so it can be resolved in a
-                        // later pass. An id that matches no line is never replaced, and a "}" with
+                        // later pass. An id that matches no line throws, and a "}" with
                         // no "{" before it breaks the Substring, so the loop needs well-formed
                         // references.
                         while (total.Data.Contains('{') || total.Data.Contains('}'))
@@ -253,6 +253,10 @@ namespace Multi_100.Classes.COA
                                     continue;
                                 }
                                 total.Data = total.Data.Replace('{' + id + '}', '(' + line2.Data + ')');
+                            }
+                            else
+                            {
+                                throw new InvalidOperationException(string.Format("Total '{0}' references unknown section '{1}'.", total.Id, id));
                             }
                         }
                         total.IsCalculated = true;
