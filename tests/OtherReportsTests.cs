@@ -210,7 +210,7 @@ namespace Tests
 
         /// <summary>
         /// Totals: a total that refers to a later total is expanded, a ZeroNegative total shows 0
-        /// instead of a loss, and percentages are measured against the flagged section (sales,
+        /// instead of a loss, also inside another ZeroNegative total, and percentages are measured against the flagged section (sales,
         /// class 70: 214,019.25; class 6: 211,195.00).
         /// </summary>
         [Fact]
@@ -223,7 +223,7 @@ namespace Tests
             OtherReportsSettings settings = new OtherReportsSettings()
             {
                 Name = "Essai",
-                Sections = new List<Section>() { sales, charges, Total("11", "{9}*2", false), Total("9", "{2}-{5}", false), Total("10", "{5}-{2}", true) }
+                Sections = new List<Section>() { sales, charges, Total("11", "{9}*2", false), Total("9", "{2}-{5}", false), Total("10", "{5}-{2}", true), Total("12", "{10}+{5}", true) }
             };
 
             using (SageConnection connection = OpenAcme())
@@ -240,6 +240,7 @@ namespace Tests
                 Assert.Equal(2824.25m, lines["9"].AmountN);
                 Assert.Equal(5648.50m, lines["11"].AmountN);
                 Assert.Equal(0m, lines["10"].AmountN);
+                Assert.Equal(211195.00m, lines["12"].AmountN);
                 Assert.Equal(1m, lines["2"].PercentageN);
                 Assert.Equal(Math.Round(2824.25m / 214019.25m, 6), Math.Round(lines["9"].PercentageN, 6));
             }

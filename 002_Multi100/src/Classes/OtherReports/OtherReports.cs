@@ -482,8 +482,8 @@ namespace Multi_100.Classes.OtherReports
                 {
                     // Each pass expands the first {id} left in the formula. A total is inlined as
                     // its own formula in parentheses and any other line becomes [id], so a lookup
-                    // table never has to be built. An id matching no line is never replaced, so
-                    // the loop does not end.
+                    // table never has to be built. An id matching no line stops generation with an
+                    // exception.
                     while (line.Formula.Contains('{') || line.Formula.Contains('}'))
                     {
                         int open = line.Formula.IndexOf('{', 0) + 1;
@@ -504,6 +504,10 @@ namespace Multi_100.Classes.OtherReports
                             {
                                 line.Formula = line.Formula.Replace('{' + id + '}', '[' + id + ']');
                             }
+                        }
+                        else
+                        {
+                            throw new InvalidOperationException(string.Format("Total '{0}' references unknown line '{1}'.", line.Id, id));
                         }
                     }
                 }
@@ -534,16 +538,15 @@ namespace Multi_100.Classes.OtherReports
                 }
 
                 #region Gestion des ZeroNegative
-                // Only the first <...> pair is handled. An inlined ZeroNegative total that is
-                // itself wrapped in brackets makes this nesting, and IndexOf then pairs the
-                // outermost '<' with the innermost '>'.
-                if (formulaN.Contains('<') || formulaN.Contains('>'))
+                // Every <...> pair is handled, innermost first: the first '>' is paired with the
+                // last '<' before it, so nested and repeated ZeroNegative totals are resolved.
+                while (formulaN.Contains('<'))
                 {
-                    int openN = formulaN.IndexOf('<', 0) + 1;
                     int closeN = formulaN.IndexOf('>', 0);
+                    int openN = formulaN.LastIndexOf('<', closeN) + 1;
 
-                    int openN1 = formulaN1.IndexOf('<', 0) + 1;
                     int closeN1 = formulaN1.IndexOf('>', 0);
+                    int openN1 = formulaN1.LastIndexOf('<', closeN1) + 1;
 
                     string formulaBetweenZeroNegativeN = formulaN.Substring(openN, closeN - openN);
                     string formulaBetweenZeroNegativeN1 = formulaN1.Substring(openN1, closeN1 - openN1);
