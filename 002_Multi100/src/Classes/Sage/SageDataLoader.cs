@@ -48,24 +48,24 @@ namespace Multi_100.Classes.Sage
                             // The Devise step reads Program.Dossier, so Dossier must load first.
                             // Each [0] throws on an empty table, and that ends the load through
                             // the catch below.
-                            Program.Dossier = SageObjectParameterCollection<P_DOSSIER>.GetAll(Program.SageConnection)[0];
+                            Program.Dossier = SageObjectParameterCollection<P_DOSSIER>.GetAll(sageConn)[0];
                             break;
                         case LoadId.Devise:
                             List<SageParameter> sageParametersWhere = new List<SageParameter>();
                             sageParametersWhere.Add(new SageParameter("@N_DeviseCompte", SageDbType.Int, Program.Dossier.N_DeviseCompte));
-                            Program.Devise = SageObjectParameterCollection<P_DEVISE>.GetByWhere(Program.SageConnection, "WHERE cbIndice = @N_DeviseCompte", sageParametersWhere)[0];
+                            Program.Devise = SageObjectParameterCollection<P_DEVISE>.GetByWhere(sageConn, "WHERE cbIndice = @N_DeviseCompte", sageParametersWhere)[0];
                             break;
                         case LoadId.Fiscal:
-                            Program.Fiscal = SageObjectParameterCollection<P_FISCAL>.GetAll(Program.SageConnection)[0];
+                            Program.Fiscal = SageObjectParameterCollection<P_FISCAL>.GetAll(sageConn)[0];
                             break;
                         case LoadId.GeneralAccounts:
-                            Program.GeneralAccounts = SageObjectFileCollection<F_COMPTEG>.GetAll(Program.SageConnection);
+                            Program.GeneralAccounts = SageObjectFileCollection<F_COMPTEG>.GetAll(sageConn);
                             break;
                         case LoadId.TaxCodes:
-                            Program.TaxCodes = SageObjectFileCollection<F_TAXE>.GetAll(Program.SageConnection);
+                            Program.TaxCodes = SageObjectFileCollection<F_TAXE>.GetAll(sageConn);
                             break;
                         case LoadId.JournalCodes:
-                            Program.JournalCodes = SageObjectFileCollection<F_JOURNAUX>.GetAll(Program.SageConnection);
+                            Program.JournalCodes = SageObjectFileCollection<F_JOURNAUX>.GetAll(sageConn);
                             break;
                     }
 
