@@ -423,7 +423,7 @@ namespace Multi_100.Classes
         {
             List<FileInfo> originDefaultFiles = this.GetModelFiles(Settings.Default.DefaultSettingsPath,
                                                                    Settings.Default.StatementFolderName,
-                                                                   Settings.Default.DefaultBalanceModel);
+                                                                   Settings.Default.DefaultStatementModel);
 
             DirectoryInfo root = new DirectoryInfo(PathUtils.GetFullPath(Settings.Default.SettingsPath + "\\" + Settings.Default.StatementFolderName));
             foreach (DirectoryInfo directory in root.GetDirectories()) {
