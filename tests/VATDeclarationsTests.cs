@@ -195,6 +195,14 @@ namespace Tests
                 Assert.Equal(months.Sum(m => m.Box31), vat.Box102);
                 Assert.NotEqual(0m, vat.Box076);
                 Assert.NotEqual(0m, vat.Box102);
+
+                // Box 339 adds every result of the overheads schedule, 243 (241 at the rate of
+                // 242) among them.
+                vat.Box241 = 0m;
+                decimal total = vat.Box339;
+                vat.Box241 = 1000m;
+                vat.Box242 = 50m;
+                Assert.Equal(total + 500m, vat.Box339);
             }
         }
 

@@ -1749,7 +1749,7 @@ namespace Multi_100.Classes.VAT
             // This sums the proration result boxes (base × rate / 100) together with the base
             // amounts that are not prorated. Each term is already rounded to 2 places before it is
             // added.
-            get { return decimal.Round(Box114 + Box246 + Box249 + Box252 + Box255 + Box258 + Box262 + Box267 + Box271 + Box276 + Box281 + Box183 + Box287 + Box291 + Box295 + Box299 + Box303 + Box185 + Box309 + Box312 + Box315 + Box317 + Box319 + Box322 + Box324 + Box325 + Box326 + Box327 + Box328 + Box330 + Box331 + Box332 + Box334 + Box336 + Box337, 2, MidpointRounding.AwayFromZero); }
+            get { return decimal.Round(Box114 + Box243 + Box246 + Box249 + Box252 + Box255 + Box258 + Box262 + Box267 + Box271 + Box276 + Box281 + Box183 + Box287 + Box291 + Box295 + Box299 + Box303 + Box185 + Box309 + Box312 + Box315 + Box317 + Box319 + Box322 + Box324 + Box325 + Box326 + Box327 + Box328 + Box330 + Box331 + Box332 + Box334 + Box336 + Box337, 2, MidpointRounding.AwayFromZero); }
         }
 
         public decimal Box340
