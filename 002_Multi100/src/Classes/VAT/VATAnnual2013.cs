@@ -3061,8 +3061,8 @@ namespace Multi_100.Classes.VAT
                 }
 
                 // The flag is false here, so this call fills the detail boxes and adds overheads
-                // rows. Nothing in this method clears _schedule first, so rows are appended to
-                // whatever it already holds.
+                // rows. _schedule is cleared first, so rows from an earlier Generate are not kept.
+                InitTables();
                 FillPropertiesFromVATDeclarationFiller();
             }
             catch (Exception e)
