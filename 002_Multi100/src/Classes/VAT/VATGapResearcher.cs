@@ -413,7 +413,7 @@ namespace Multi_100.Classes.VAT
                     vatGapLine.TA_Code = taxe.TA_Code;
                     vatGapLine.TA_Taux = taxe.TA_Taux.Value;
                     vatGapLine.SageAmount = 0;
-                    vatGapLine.SageVAT = vatBase.EC_Montant.Value;
+                    vatGapLine.SageVAT = vats.Where(e => (e.TA_Code == TA_Code) && (e.EC_Sens == EC_Sens)).Sum(e => e.EC_Montant.Value);
                     vatGapLine.CalculatedVAT = 0;
                     _vatGapLines.Add(vatGapLine);
                 }
