@@ -410,8 +410,12 @@ namespace Multi_100.Classes.VAT
 				line.Box506 = immo.IM_ValAcq.Value;
 				if (Settings.Default.UseFreeFieldSubvention)
 				{
-					// The cast throws when the free field is null or does not hold a decimal.
-					line.Box507 = (decimal)immo.GetFreeFieldValue(Settings.Default.FreeFieldSubvention);
+					// The cast throws when the free field does not hold a decimal; an empty field is skipped.
+					object subvention = immo.GetFreeFieldValue(Settings.Default.FreeFieldSubvention);
+					if (subvention != null)
+					{
+						line.Box507 = (decimal)subvention;
+					}
 				}
 				_acquisitionTable.AddLine(line);
 			}
@@ -462,7 +466,11 @@ namespace Multi_100.Classes.VAT
 				{
 					// Box 603 is the acquisition value minus the grant free field, when that field
 					// is in use.
-					line.Box603 -= (decimal)immo.GetFreeFieldValue(Settings.Default.FreeFieldSubvention);
+					object subvention = immo.GetFreeFieldValue(Settings.Default.FreeFieldSubvention);
+					if (subvention != null)
+					{
+						line.Box603 -= (decimal)subvention;
+					}
 				}
 				line.Box604 = immo.IM_TauxAmortissementLineaire;
 				if (depreciation.DO_ValDeb != null && depreciation.DO_ValDeb != 0)
