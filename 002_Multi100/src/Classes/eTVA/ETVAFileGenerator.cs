@@ -140,6 +140,9 @@ namespace Multi_100.Classes.eTVA
                         else
                         {
                             loadSageConn = true;
+                            // Cleared first: if the open below throws, the error handler must not
+                            // close the program's connection that the last company used.
+                            sageConn = null;
                             sageConn = SageConnectionUtils.CreateAndOpen(Program.SageConnectionType, cp.FilePath, cp.Login, PasswordEncryptor.Decrypt(cp.Password), true, Multi_100.Properties.Settings.Default.SageVersion);
                             // Takes the first dossier parameter row of the opened file.
                             dossier = SageObjectParameterCollection<P_DOSSIER>.GetAll(sageConn)[0];
@@ -159,24 +162,28 @@ namespace Multi_100.Classes.eTVA
                         {
                             currentProgress++;
 
-                            vatDeclaration = GenerateVATDeclaration(settings, sageConn, dossier, fiscal, generalAccounts, taxCodes);
-
-                            // The container is created from the first declaration of each company.
-                            // Its second-accounting-book flag is false only when that first
-                            // declaration is an immobilization one; later declarations do not
-                            // change it.
-                            if (vatDeclarations == null)
+                            VATDeclaration generatedDeclaration = GenerateVATDeclaration(settings, sageConn, dossier, fiscal, generalAccounts, taxCodes);
+                            if (generatedDeclaration != null)
                             {
-                                bool haveSecondAccountingBook = true;
-                                if (vatDeclaration.DeclarationCategory == DeclarationCategory.Immobilization)
+                                vatDeclaration = generatedDeclaration;
+
+                                // The container is created from the first declaration of each company.
+                                // Its second-accounting-book flag is false only when that first
+                                // declaration is an immobilization one; later declarations do not
+                                // change it.
+                                if (vatDeclarations == null)
                                 {
-                                    haveSecondAccountingBook = false;
+                                    bool haveSecondAccountingBook = true;
+                                    if (vatDeclaration.DeclarationCategory == DeclarationCategory.Immobilization)
+                                    {
+                                        haveSecondAccountingBook = false;
+                                    }
+
+                                    vatDeclarations = new VATDeclarations(_identificationSettings, haveSecondAccountingBook);
                                 }
 
-                                vatDeclarations = new VATDeclarations(_identificationSettings, haveSecondAccountingBook);
+                                vatDeclarations.AddVAT(vatDeclaration);
                             }
-
-                            vatDeclarations.AddVAT(vatDeclaration);
 
                             ProgressEventArgs pr = new ProgressEventArgs(currentProgress, progressTarget, DateTime.Now - beginTime, cp.Designation);
                             // Progress is raised only when the rounded percentage changes, which
@@ -217,13 +224,16 @@ namespace Multi_100.Classes.eTVA
 
                         // The same declarations are written twice: once to the chosen output path
                         // and once to the history, keyed by the company name.
-                        VATDeclarations.Serialize(vatDeclarations, _output);
-                        VATDeclarations.Serialize(vatDeclarations, true, dossier.D_RaisonSoc);
+                        if (vatDeclarations != null)
+                        {
+                            VATDeclarations.Serialize(vatDeclarations, _output);
+                            VATDeclarations.Serialize(vatDeclarations, true, dossier.D_RaisonSoc);
 
-                        // Built from vatDeclaration, which holds the last declaration generated
-                        // for this company.
-                        VATDeclarationsAdditionalData vatDeclarationsAdditionalData = new VATDeclarationsAdditionalData(vatDeclaration);
-                        VATDeclarationsAdditionalData.Serialize(vatDeclarationsAdditionalData, dossier.D_RaisonSoc, vatDeclarations.FileReference.Value);
+                            // Built from vatDeclaration, which holds the last declaration generated
+                            // for this company.
+                            VATDeclarationsAdditionalData vatDeclarationsAdditionalData = new VATDeclarationsAdditionalData(vatDeclaration);
+                            VATDeclarationsAdditionalData.Serialize(vatDeclarationsAdditionalData, dossier.D_RaisonSoc, vatDeclarations.FileReference.Value);
+                        }
 
                         // The file is named by its creation second: the next company waits for
                         // a new second, or its file would overwrite this one in the output folder.
