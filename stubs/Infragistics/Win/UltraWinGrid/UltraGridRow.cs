@@ -78,6 +78,15 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
+        /// <summary>
+        /// True when the row is selected; setting it adds the row to the selection or takes it out.
+        /// </summary>
+        public bool Selected
+        {
+            get { return _row.Selected; }
+            set { _row.Selected = value; }
+        }
+
         internal UltraGrid Grid
         {
             get { return _grid; }
@@ -318,6 +327,14 @@ namespace Infragistics.Win.UltraWinGrid
         #endregion
 
         #region Methods
+
+        /// <summary>
+        /// Unselects every row.
+        /// </summary>
+        public void Clear()
+        {
+            _grid.DataGridView.ClearSelection();
+        }
 
         public IEnumerator<UltraGridRow> GetEnumerator()
         {

@@ -327,6 +327,8 @@ namespace Multi_100.Forms.Process.VATGap
             // bound to a VATGapLine open the accounting package.
             if (e.Row.IsDataRow && e.Row.ListObject is VATGapLine)
             {
+                ugVATGaps.Selected.Rows.Clear();
+                e.Row.Selected = true;
                 OpenSage();
             }
         }
