@@ -305,7 +305,7 @@ namespace Multi_100.Forms.Process.eCDF
                 var node = _nodes.Where(nodes => nodes.Key == parentNode.Key).FirstOrDefault();
                 if (node != null)
                 {
-                    parentNode.Selected = node.Selected;
+                    parentNode.Selected = _selectedNode != null && _selectedNode.Key == parentNode.Key;
                     parentNode.Expanded = node.Expanded;
                 }
 
@@ -317,7 +317,7 @@ namespace Multi_100.Forms.Process.eCDF
                     node = _nodes.Where(nodes => nodes.Key == childNode.Key).FirstOrDefault();
                     if (node != null)
                     {
-                        childNode.Selected = node.Selected;
+                        childNode.Selected = _selectedNode != null && _selectedNode.Key == childNode.Key;
                         childNode.Expanded = node.Expanded;
                     }
                 }
