@@ -346,7 +346,7 @@ namespace Multi_100.Forms.Process.eCDF
                 // SelectedItem find an equal year after the list is refilled.
                 object year = cbYear.SelectedItem;
 
-                string model = cbModel.SelectedItem.ToString();
+                string model = cbModel.SelectedItem != null ? cbModel.SelectedItem.ToString() : string.Empty;
 
                 FillYear();
                 if (cbYear.Items.Contains(year))
@@ -476,9 +476,9 @@ namespace Multi_100.Forms.Process.eCDF
             {
                 if (ECDFCompaniesSettings.Settings.ContainsKey(_company))
                 {
-                    // This is the same list instance held in ECDFCompaniesSettings, so additions
-                    // and deletions made here already reach the shared dictionary before OK.
-                    _settings = ECDFCompaniesSettings.Settings[_company];
+                    // This is a copy of the list held in ECDFCompaniesSettings, so additions
+                    // and deletions made here reach the shared dictionary only on OK.
+                    _settings = new List<ECDFSettings>(ECDFCompaniesSettings.Settings[_company]);
                 }
                 else
                 {
