@@ -168,7 +168,7 @@ namespace Multi_100.Forms.Process.eTVA
 
                     DeclarationsPreviewForm declarationsPreviewForm = new DeclarationsPreviewForm(vatDeclaration);
                     
-                    if (utFiles.SelectedNodes.Count > 0) { declarationsPreviewForm.FileName = ((FileInfo)utFiles.SelectedNodes[0].Tag).Name; }
+                    if (utFiles.SelectedNodes.Count > 0 && utFiles.SelectedNodes[0].Tag is FileInfo) { declarationsPreviewForm.FileName = ((FileInfo)utFiles.SelectedNodes[0].Tag).Name; }
 
                     // The preview opens as a sibling under the same MDI parent, not as a child of
                     // this form.
@@ -284,7 +284,7 @@ namespace Multi_100.Forms.Process.eTVA
 
                 if (parentNodeClone != null)
                 {
-                    parentNode.Selected = parentNodeClone.Selected;
+                    parentNode.Selected = _selectedNode != null && _selectedNode.Key == parentNode.Key;
                     parentNode.Expanded = parentNodeClone.Expanded;
                 }
 
@@ -296,7 +296,7 @@ namespace Multi_100.Forms.Process.eTVA
 
                     if (nodeClone != null)
                     {
-                        node.Selected = nodeClone.Selected;
+                        node.Selected = _selectedNode != null && _selectedNode.Key == node.Key;
                         node.Expanded = nodeClone.Expanded;
                     }
                 }
