@@ -84,7 +84,7 @@ namespace Multi_100.Forms.Process.eTVA
             // DeclarationCategoryString equality.
             cbCategory.SelectedItem = new DeclarationCategoryString(DeclarationCategory.VAT);
 
-            // Loads _settings for the company, either the stored list or a new empty one.
+            // Loads _settings for the company, either a copy of the stored list or a new empty one.
             RefreshGrid();
 
             _deleteToolStripButton = ((MainForm)MdiParent).DeleteToolStripButton;
@@ -583,7 +583,7 @@ namespace Multi_100.Forms.Process.eTVA
             {
                 if (ETVACompaniesSettings.Settings.ContainsKey(_company))
                 {
-                    _settings = ETVACompaniesSettings.Settings[_company];
+                    _settings = new List<ETVASettings>(ETVACompaniesSettings.Settings[_company]);
                 }
                 else
                 {
