@@ -313,6 +313,7 @@ namespace Multi_100.Forms.Report.Balance
         private void btnGenerate_Click(object sender, EventArgs e)
         {
             Classes.Balance.Balance balance = null;
+            bool generated = false;
 
             try
             {
@@ -376,6 +377,7 @@ namespace Multi_100.Forms.Report.Balance
                 balance.PrintDetailOnly = cbDetailOnly.Checked;
 
                 balance.Generate();
+                generated = true;
 
                 new BalancePreviewForm(balance) {MdiParent = this.MdiParent}.Show();
 
@@ -387,9 +389,9 @@ namespace Multi_100.Forms.Report.Balance
                 Program.ShowExceptions(this, ex);
             }
 
-            // eCDF runs only when a balance object was built. Its errors are reported apart from
-            // those of the preview.
-            if (cbECDF.Checked && balance != null)
+            // eCDF runs only when a balance object was built and generated. Its errors are
+            // reported apart from those of the preview.
+            if (cbECDF.Checked && balance != null && generated)
             {
                 try
                 {
@@ -430,7 +432,7 @@ namespace Multi_100.Forms.Report.Balance
             // re-enable the year choice and clear N1Full and DetailOnly.
             if (cbECDF.Checked)
             {
-                if (cbVersion.Items.Count > 0) cbVersion.SelectedItem = 0;
+                if (cbVersion.Items.Count > 0) cbVersion.SelectedIndex = 0;
                 cbVersion.Enabled = false;
                 cbCustom.Checked = false;
                 cbCustom.Enabled = false;
