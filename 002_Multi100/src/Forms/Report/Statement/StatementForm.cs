@@ -225,10 +225,10 @@ namespace Multi_100.Forms.Report.Statement
                     this.cbLanguage.SelectedItem = statementSettings.Language;
                 }
                 else
-                    this.cbStatement.SelectedIndex = 0;
+                    this.cbStatement.SelectedIndex = (this.cbStatement.Items.Count > 0) ? 0 : -1;
             }
             else
-                this.cbStatement.SelectedIndex = 0;
+                this.cbStatement.SelectedIndex = (this.cbStatement.Items.Count > 0) ? 0 : -1;
 
             if (!this.cbECDF.Checked)
             {
