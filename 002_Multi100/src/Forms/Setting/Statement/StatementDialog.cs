@@ -221,13 +221,19 @@ namespace Multi_100.Forms.Setting.Statement
             FillStatement();
             // Selecting the first statement raises cbStatement_SelectedIndexChanged, which fills
             // the language list.
-            cbStatement.SelectedIndex = 0;
+            if (cbStatement.Items.Count > 0)
+            {
+                cbStatement.SelectedIndex = 0;
+            }
         }
 
         private void cbModel_SelectedIndexChanged(object sender, EventArgs e)
         {
             FillStatement();
-            cbStatement.SelectedIndex = 0;
+            if (cbStatement.Items.Count > 0)
+            {
+                cbStatement.SelectedIndex = 0;
+            }
         }
 
         private void cbStatement_SelectedIndexChanged(object sender, EventArgs e)
