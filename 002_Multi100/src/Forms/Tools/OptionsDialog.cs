@@ -774,6 +774,11 @@ namespace Multi_100.Forms.Tools
         /// </summary>
         private void CopySettingsFolder(DirectoryInfo source, DirectoryInfo target)
         {
+            this.CopySettingsFolder(source, target, target.FullName);
+        }
+
+        private void CopySettingsFolder(DirectoryInfo source, DirectoryInfo target, string rootTargetPath)
+        {
             // vérifier si le dossier de destination existe
             if (!Directory.Exists(target.FullName))
             {
@@ -791,14 +796,15 @@ namespace Multi_100.Forms.Tools
             // copier les sous-dossiers
             foreach (DirectoryInfo diSourceSubDir in source.GetDirectories())
             {
-                // The target is created before the subfolders are listed, so when it lies directly
-                // inside the source (source C:\A, target C:\A\B) it appears in this listing.
-                // Skipping it keeps the copy from walking into its own output.
-                if (diSourceSubDir.FullName != target.FullName)
+                // The target is created before the subfolders are listed, so when it lies anywhere
+                // inside the source (source C:\A, target C:\A\B or C:\A\B\C) it appears in some
+                // listing. Skipping the original target keeps the copy from walking into its own
+                // output.
+                if (diSourceSubDir.FullName != rootTargetPath)
                 {
                     // CreateSubdirectory returns the folder whether or not it already existed.
                     DirectoryInfo nextTargetSubDir = target.CreateSubdirectory(diSourceSubDir.Name);
-                    this.CopySettingsFolder(diSourceSubDir, nextTargetSubDir);
+                    this.CopySettingsFolder(diSourceSubDir, nextTargetSubDir, rootTargetPath);
                 }
             }
         }
