@@ -86,7 +86,7 @@ namespace Multi_100.XSD.Settings.CompaniesSettings {
 
 		public bool Equals(Identification other)
 		{
-			return MatriculeNumber == other.MatriculeNumber;
+			return other != null && MatriculeNumber == other.MatriculeNumber;
 		}
 	}
 }
