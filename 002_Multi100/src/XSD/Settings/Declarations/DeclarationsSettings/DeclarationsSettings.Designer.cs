@@ -104,7 +104,7 @@ namespace Multi_100.XSD.Settings.Declarations.DeclarationsSettings {
         public static Period GetPeriod(DeclarationsSettings declarationsSettings, DeclarationCategory category, DeclarationType type, System.DateTime start, System.DateTime stop) {
             Period result = null;
             var periods = from a in from d in declarationsSettings.Declarations where d.Name == category from t in d.Types select new { d, t } where a.t.Name == type select a.t.Periods;
-            foreach (var period in periods.FirstOrDefault()) {
+            foreach (var period in periods.FirstOrDefault() ?? new System.Collections.Generic.List<Period>()) {
                 if (period.FromSpecified && period.ToSpecified) {
                     if (period.From.Date > stop.Date) continue;
                     if (stop.Date > period.To.Date) continue;
