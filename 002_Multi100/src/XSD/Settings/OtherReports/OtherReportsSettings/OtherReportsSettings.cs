@@ -33,6 +33,7 @@ namespace Multi_100.XSD.Settings.OtherReports.OtherReportsSettings
         public List<String> GetGeneralAccountRoots()
         {
             List<String> result = new List<String>();
+            if (this.Sections == null) return result;
             foreach (Section section in this.Sections)
             {
                 FillGeneralAccountRoots(section, result);
