@@ -417,7 +417,7 @@ namespace Multi_100.XSD.Settings.Statement.StatementSettings {
             if(p != null && p.GeneralAccounts != null && p.GeneralAccounts.Count == 0)
             {
                 p.GeneralAccounts = null;
-                p = null;
+                if (String.IsNullOrEmpty(p.Reference)) p = null;
             }
 
             return p;
