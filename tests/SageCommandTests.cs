@@ -56,5 +56,22 @@ namespace Tests
 
             Assert.Equal("WHERE JM_Date BETWEEN {d '2012-01-01'} AND {d '2012-03-31'} AND EC_Montant > 1234.5", text);
         }
+
+        [Fact]
+        public void CommandRunAgainTakesTheValuesItsParametersHoldThen()
+        {
+            using (SageConnection connection = new SageConnection(SageConnectionType.ODBC, "Dsn=NonOuverte"))
+            using (SageCommand command = new SageCommand(connection))
+            {
+                SageParameter amount = new SageParameter("@Montant", SageDbType.Numeric, 10m);
+                command.CommandText = "WHERE EC_Montant > @Montant";
+                command.Parameters.Add(amount);
+                Assert.ThrowsAny<InvalidOperationException>(() => command.ExecuteScalar());
+                amount.Value = 20m;
+                Assert.ThrowsAny<InvalidOperationException>(() => command.ExecuteScalar());
+
+                Assert.Equal("WHERE EC_Montant > 20", command.CommandText);
+            }
+        }
     }
 }

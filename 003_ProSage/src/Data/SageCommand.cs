@@ -20,6 +20,8 @@ namespace Pro.Sage.Data
         SageTransaction _sageTran;
         List<SageParameter> _sageParameters;
         bool _disposed;
+        string _commandTemplate;
+        string _replacedCommandText;
 
         public SageCommand(SageConnection sageConn)
         {
@@ -277,6 +279,8 @@ namespace Pro.Sage.Data
         /// </summary>
         private void AddParameters()
         {
+            _dbComm.Parameters.Clear();
+
             foreach (SageParameter sageParameter in _sageParameters)
             {
                 // Do not use DbParameterCollection.AddWithValue to be independent from the provider (ODBC or SQLServer)
@@ -394,7 +398,14 @@ namespace Pro.Sage.Data
         /// </summary>
         private void ReplaceParameters()
         {
-            // Each parameter is substituted straight into CommandText, in list order.
+            // All parameters are substituted into the original command text in a single pass.
+            if (_replacedCommandText == null || _dbComm.CommandText != _replacedCommandText)
+            {
+                _commandTemplate = _dbComm.CommandText;
+            }
+
+            Dictionary<string, string> values = new Dictionary<string, string>();
+
             foreach (SageParameter sageParameter in _sageParameters)
             {
                 string value = String.Empty;
@@ -480,11 +491,28 @@ namespace Pro.Sage.Data
                     }
                 }
 
+                if (!values.ContainsKey(sageParameter.Name))
+                {
+                    values.Add(sageParameter.Name, value);
+                }
+            }
+
+            string commandText = _commandTemplate;
+            if (values.Count > 0)
+            {
+                List<string> names = new List<string>();
+                foreach (string name in values.Keys)
+                {
+                    names.Add(Regex.Escape(name));
+                }
                 // The \b stops @Id from matching inside @IdClient. The evaluator returns the text
                 // unchanged, so a '$' in the value is not read as a substitution. Every occurrence
-                // of the name is replaced.
-                _dbComm.CommandText = Regex.Replace(_dbComm.CommandText, sageParameter.Name + @"\b", match => value);
+                // of a name is replaced, and a value is never searched again.
+                commandText = Regex.Replace(commandText, "(?:" + String.Join("|", names.ToArray()) + @")\b", match => values[match.Value]);
             }
+
+            _dbComm.CommandText = commandText;
+            _replacedCommandText = commandText;
         }
 
         #endregion Private Methods
