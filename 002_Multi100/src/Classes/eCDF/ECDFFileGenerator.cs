@@ -356,6 +356,9 @@ namespace Multi_100.Classes.eCDF
                         else
                         {
                             createConnection = true;
+                            // Cleared first: if the open below throws, the error handler must not
+                            // close the program's connection that the last company used.
+                            sageConn = null;
                             sageConn = SageConnectionUtils.CreateAndOpen(Program.SageConnectionType, current.FilePath, current.Login, PasswordEncryptor.Decrypt(current.Password), true, Multi_100.Properties.Settings.Default.SageVersion);
                             // For a file opened here, the first dossier record is used and no
                             // currency is passed.
