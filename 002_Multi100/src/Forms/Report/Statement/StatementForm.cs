@@ -288,6 +288,7 @@ namespace Multi_100.Forms.Report.Statement
         private void btnGenerate_Click(object sender, EventArgs e)
         {
             Multi_100.Classes.Statement.Statement statement = null;
+            bool generated = false;
 
             try
             {
@@ -367,6 +368,7 @@ namespace Multi_100.Forms.Report.Statement
                 statement.PrintDetailOnly = this.cbDetailOnly.Checked;
 
                 statement.Generate();
+                generated = true;
 
                 // Preview
                 StatementPreviewForm statementPreviewForm = new StatementPreviewForm(statement);
@@ -383,10 +385,9 @@ namespace Multi_100.Forms.Report.Statement
                 Program.ShowExceptions(this, ex);
             }
 
-            // The export runs only if generation succeeded, since statement stays null when the
-            // first block throws. It has its own try, so an export failure leaves the preview
-            // open.
-            if (cbECDF.Checked && statement != null)
+            // The export runs only if generation succeeded. It has its own try, so an export
+            // failure leaves the preview open.
+            if (cbECDF.Checked && statement != null && generated)
             {
                 try
                 {
@@ -425,7 +426,7 @@ namespace Multi_100.Forms.Report.Statement
             {
                 // Force N only statement
                 if(this.cbVersion.Items.Count > 0)
-                    this.cbVersion.SelectedItem = 0;
+                    this.cbVersion.SelectedIndex = 0;
 
                 this.cbVersion.Enabled = false;
                 // Unchecking custom fires cbCustom_CheckedChanged, which re-enables the year
