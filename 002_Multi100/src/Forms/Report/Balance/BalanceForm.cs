@@ -252,12 +252,12 @@ namespace Multi_100.Forms.Report.Balance
                 }
                 else
                 {
-                    cbBalance.SelectedIndex = 0;
+                    cbBalance.SelectedIndex = (cbBalance.Items.Count > 0) ? 0 : -1;
                 }
             }
             else
             {
-                cbBalance.SelectedIndex = 0;
+                cbBalance.SelectedIndex = (cbBalance.Items.Count > 0) ? 0 : -1;
             }
 
             // Year index 0 has no earlier fiscal year in the dossier, so the N-1 comparison is
