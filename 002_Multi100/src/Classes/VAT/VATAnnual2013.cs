@@ -2050,7 +2050,7 @@ namespace Multi_100.Classes.VAT
         {
             get
             {
-                return decimal.Round(this.Box114 + this.Box246 + this.Box249 + this.Box252 + this.Box255 + this.Box258 + this.Box262 + this.Box267 + this.Box271 + this.Box276 + this.Box281 + this.Box183 +
+                return decimal.Round(this.Box114 + this.Box243 + this.Box246 + this.Box249 + this.Box252 + this.Box255 + this.Box258 + this.Box262 + this.Box267 + this.Box271 + this.Box276 + this.Box281 + this.Box183 +
                     this.Box287 + this.Box291 + this.Box295 + this.Box299 + this.Box303 + this.Box185 + this.Box309 + this.Box312 + this.Box315 + this.Box317 + this.Box319 + this.Box322 + this.Box324 +
                     this.Box325 + this.Box326 + this.Box327 + this.Box328 + this.Box330 + this.Box331 + this.Box332 + this.Box334 + this.Box336 + this.Box337, 2, MidpointRounding.AwayFromZero);
             }
