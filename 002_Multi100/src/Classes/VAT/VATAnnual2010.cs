@@ -4990,6 +4990,8 @@ namespace Multi_100.Classes.VAT
                 {
                     this._vatDeclarationScheduleFiller.LoadEcritures2(this.Start, this.Stop, this.SageConnection);
                 }
+                // The schedule is cleared first, so rows from an earlier Generate are not kept.
+                this.InitTables();
                 this.FillPropertiesFromVATDeclarationFiller();
             }
             catch (Exception ex)

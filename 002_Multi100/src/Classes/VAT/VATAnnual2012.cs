@@ -2830,6 +2830,8 @@ namespace Multi_100.Classes.VAT
                         break;
                 }
                 
+                // The schedule is cleared first, so rows from an earlier Generate are not kept.
+                InitTables();
                 FillPropertiesFromVATDeclarationFiller();
             }
             catch (Exception e)
