@@ -247,7 +247,7 @@ namespace Multi_100.XSD.Settings.Balance.BalanceSettings
                 if (p.GeneralAccounts != null && p.GeneralAccounts.Count == 0)
                 {
                     p.GeneralAccounts = null;
-                    p = null;
+                    if (string.IsNullOrEmpty(p.Reference)) p = null;
                 }
             }
 
