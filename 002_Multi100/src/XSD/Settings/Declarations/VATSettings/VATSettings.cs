@@ -66,6 +66,7 @@ namespace Multi_100.XSD.Settings.Declarations.VATSettings {
         /// <returns>A List that contains all extracted roots.</returns>
         public List<string> GetGeneralAccountRoots() {
             List<string> roots = new List<string>();
+            if (Sections == null) return roots;
 
             foreach (Section section in Sections) {
                 GetGeneralAccountRoots(section, roots);
