@@ -62,7 +62,7 @@ namespace Tests
             Directory.Delete(_settingsPath, true);
         }
 
-        #region Jobs
+        #region Models and reports
 
         [Fact]
         public void BalanceModelSectionClausesAreSavedAndReloaded()

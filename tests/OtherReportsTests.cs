@@ -84,7 +84,7 @@ namespace Tests
         }
 
         /// <summary>
-        /// Job 10: a model other than the default one (the default opens read-only) gets one more
+        /// A model other than the default one (the default opens read-only) gets one more
         /// clause in the negated section "Achats et charges externes", built from the grid rows as
         /// the parameters form builds them, then saved and read back: the new clause is there and
         /// the section's negation and the total's formula are kept.
@@ -118,7 +118,7 @@ namespace Tests
         }
 
         /// <summary>
-        /// Job 16: the shipped default model on ACME 2012, as OtherReportsForm generates it, gives
+        /// The shipped default model on ACME 2012, as OtherReportsForm generates it, gives
         /// the section amounts of the sample entries (sales 70, purchases 601000 to 615000,
         /// personnel 62...), the result by the total's formula, and the share of the sales.
         /// </summary>
