@@ -41,9 +41,7 @@ namespace Pro.Cryptography
         public static byte[] Hash(Stream stream)
         {
             HashAlgorithm md5 = MD5.Create();
-            byte[] md5Bytes = md5.ComputeHash(stream);
-
-            return md5Bytes;
+            return md5.ComputeHash(stream);
         }
     }
 }

@@ -552,7 +552,7 @@ namespace Pro.Globalization
 		/// <returns>Résultat sous forme de date.</returns>
 		public static System.DateTime GetStartOfLastMonth(bool withMilliseconds)
 		{
-			if (System.DateTime.Now.Month == 1)
+			if (System.DateTime.Now.Month == (int)Month.January)
 				return GetStartOfMonth(System.DateTime.Now.Year - 1, Month.December, withMilliseconds);
 			else
 				return GetStartOfMonth(System.DateTime.Now.Year, (Month)(System.DateTime.Now.Month - 1), withMilliseconds);
@@ -565,7 +565,7 @@ namespace Pro.Globalization
 		/// <returns>Résultat sous forme de date.</returns>
 		public static System.DateTime GetEndOfLastMonth(bool withMilliseconds)
 		{
-			if (System.DateTime.Now.Month == 1)
+			if (System.DateTime.Now.Month == (int)Month.January)
 				return GetEndOfMonth(System.DateTime.Now.Year - 1, Month.December, withMilliseconds);
 			else
 				return GetEndOfMonth(System.DateTime.Now.Year, (Month)(System.DateTime.Now.Month - 1), withMilliseconds);
@@ -660,11 +660,11 @@ namespace Pro.Globalization
 		/// <returns>Résultat sous forme de date.</returns>
 		public static System.DateTime GetEndOfLastWeek(bool withMilliseconds)
 		{
-			System.DateTime endOfCurrentWeek = GetStartOfLastWeek().AddDays(6);
+			System.DateTime endOfLastWeek = GetStartOfLastWeek().AddDays(6);
 			if (!withMilliseconds)
-				return new System.DateTime(endOfCurrentWeek.Year, endOfCurrentWeek.Month, endOfCurrentWeek.Day, 23, 59, 59);
+				return new System.DateTime(endOfLastWeek.Year, endOfLastWeek.Month, endOfLastWeek.Day, 23, 59, 59);
 			else
-				return new System.DateTime(endOfCurrentWeek.Year, endOfCurrentWeek.Month, endOfCurrentWeek.Day, 23, 59, 59, 999);
+				return new System.DateTime(endOfLastWeek.Year, endOfLastWeek.Month, endOfLastWeek.Day, 23, 59, 59, 999);
 		}
 		#endregion
 
@@ -727,8 +727,7 @@ namespace Pro.Globalization
 		/// <returns>Résultat sous forme de double.</returns>
 		public static double GetNumberOfDaysBetween(System.DateTime d1, System.DateTime d2)
 		{
-			System.TimeSpan diff = d2 - d1;
-			return diff.TotalDays;
+			return (d2 - d1).TotalDays;
 		}
 
 		/// <summary>

@@ -33,10 +33,8 @@ namespace Pro.Serialization
 
         public T Deserialize(Stream stream)
         {
-            T t;
             BinaryFormatter binaryFormatter = new BinaryFormatter();
-            t = (T)binaryFormatter.Deserialize(stream);
-            return t;
+            return (T)binaryFormatter.Deserialize(stream);
         }
 
         public byte[] Serialize(T obj)

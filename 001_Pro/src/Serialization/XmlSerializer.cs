@@ -113,10 +113,8 @@ namespace Pro.Serialization
 
         private T Deserialize(XmlReader reader)
         {
-            T t;
             XmlSerializer xmlSerializer = new XmlSerializer(typeof(T));
-            t = (T)xmlSerializer.Deserialize(reader);
-            return t;
+            return (T)xmlSerializer.Deserialize(reader);
         }
 
         private void Serialize(T obj, XmlWriter writer)

@@ -53,8 +53,7 @@ namespace Pro.Threading
             get
             {
                 _isMutexOwned = _mutex.WaitOne(0, true); // Request ownership of the system mutex.
-                Boolean isRunning = !_isMutexOwned;
-                return isRunning;
+                return !_isMutexOwned;
             }
         }
 

@@ -643,14 +643,14 @@ namespace Pro.Sage.Data
             // GetByWhere. Only the table name is taken from a fresh T, so free fields play no
             // part.
             string selectString = "SELECT COUNT(*) FROM ";
-            string temp;
+            string commandText;
             int result;
             T so = new T();
 
             #endregion
             #region 2 Preparer la chaine de caracteres de la commande
 
-            temp = selectString + so.GetTableName() + " T";
+            commandText = selectString + so.GetTableName() + " T";
 
             #endregion
             #region 3 Charger le SageCommand
@@ -668,15 +668,15 @@ namespace Pro.Sage.Data
                 // one space, exactly as in GetByWhere.
                 if (String.IsNullOrEmpty(where))
                 {
-                    sageComm.CommandText = temp;
+                    sageComm.CommandText = commandText;
                 }
                 else if (where.StartsWith(","))
                 {
-                    sageComm.CommandText = temp + where;
+                    sageComm.CommandText = commandText + where;
                 }
                 else
                 {
-                    sageComm.CommandText = temp + " " + where;
+                    sageComm.CommandText = commandText + " " + where;
                 }
 
                 if (sageTran != null)

@@ -210,8 +210,6 @@ namespace Pro.Sage.Data
 
 		public static int GetCountByWhere(SageConnection sageConn, SageTransaction sageTran, string where, IEnumerable<SageParameter> parameters, int timeout)
 		{
-			int count = 0;
-
 			// Uses the same T alias as the list query so one filter clause serves both.
 			string sqlString = "SELECT COUNT(*) FROM " + new T().GetTableName() + " T";
 
@@ -236,10 +234,8 @@ namespace Pro.Sage.Data
 					command.Parameters.AddRange(parameters);
 
 				// The cast needs the provider to return an Int32 count, else it throws.
-				count = (int)command.ExecuteScalar();
+				return (int)command.ExecuteScalar();
 			}
-
-			return count;
 		}
 	}
 }
