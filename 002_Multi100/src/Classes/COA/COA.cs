@@ -110,8 +110,8 @@ namespace Multi_100.Classes.COA
                     // Data starts with its Data and is longer. "60" becomes a total as soon as
                     // "601" exists, so only the leaf prefixes keep Account type and are read from
                     // the filler.
-                    bool flag = list.Where<COALine>(l => ((!l.IsTitle && !l.IsText) && (l.Data.StartsWith(line.Data) && (l.Data.Length > line.Data.Length)))).Count<COALine>() > 0;
-                    if (flag)
+                    bool hasLongerAccount = list.Where<COALine>(l => ((!l.IsTitle && !l.IsText) && (l.Data.StartsWith(line.Data) && (l.Data.Length > line.Data.Length)))).Count<COALine>() > 0;
+                    if (hasLongerAccount)
                     {
                         line.Type = SectionType.TotalAccount;
                     }
@@ -172,12 +172,12 @@ namespace Multi_100.Classes.COA
             // TotalAccount lines can be marked detailed only after a later child account is
             // processed, so the first loop alone would leave those rows stale. First() requires
             // every Id to be present in the list.
-            using (List<COALine>.Enumerator enumerator4 = coaLines.GetEnumerator())
+            using (List<COALine>.Enumerator coaLineEnumerator = coaLines.GetEnumerator())
             {
-                while (enumerator4.MoveNext())
+                while (coaLineEnumerator.MoveNext())
                 {
-                    DetailAccountLine line3 = list.Where<DetailAccountLine>(d => (d.Id == enumerator4.Current.Id)).First<DetailAccountLine>();
-                    line3.IsDetailed = enumerator4.Current.IsDetailed;
+                    DetailAccountLine detailLine = list.Where<DetailAccountLine>(d => (d.Id == coaLineEnumerator.Current.Id)).First<DetailAccountLine>();
+                    detailLine.IsDetailed = coaLineEnumerator.Current.IsDetailed;
                 }
             }
             return list;
@@ -185,27 +185,27 @@ namespace Multi_100.Classes.COA
 
         private void FillAmounts(List<COALine> lines, COAFiller filler)
         {
-            List<COALine> list = (from l in lines
+            List<COALine> accountLines = (from l in lines
                 where l.Type == SectionType.Account
                 select l).ToList<COALine>();
-            foreach (COALine line in list)
+            foreach (COALine line in accountLines)
             {
                 line.Amount = filler.GetValue(this.FindSection(line.Id));
             }
-            List<COALine> list2 = (from l in lines
+            List<COALine> totalAccountLines = (from l in lines
                 where l.Type == SectionType.TotalAccount
                 select l).ToList<COALine>();
-            using (List<COALine>.Enumerator enumerator2 = list2.GetEnumerator())
+            using (List<COALine>.Enumerator totalAccountEnumerator = totalAccountLines.GetEnumerator())
             {
-                while (enumerator2.MoveNext())
+                while (totalAccountEnumerator.MoveNext())
                 {
-                    COALine line2 = enumerator2.Current;
+                    COALine totalAccount = totalAccountEnumerator.Current;
                     // A TotalAccount sums only the leaf Account lines whose Data starts with its
                     // own Data and is longer. It never adds other TotalAccounts, so nested
                     // prefixes are not counted twice. If "60" covers "601"=100 and "602"=50, its
                     // amount is 150.
-                    line2.Amount = (from l in list
-                        where l.Data.StartsWith(line2.Data) && (l.Data.Length > line2.Data.Length)
+                    totalAccount.Amount = (from l in accountLines
+                        where l.Data.StartsWith(totalAccount.Data) && (l.Data.Length > totalAccount.Data.Length)
                         select l).Sum<COALine>(l => l.Amount);
                 }
             }
@@ -236,8 +236,8 @@ namespace Multi_100.Classes.COA
                         while (total.Data.Contains('{') || total.Data.Contains('}'))
                         {
                             int startIndex = total.Data.IndexOf('{', 0) + 1;
-                            int num2 = total.Data.IndexOf('}', 0);
-                            string id = total.Data.Substring(startIndex, num2 - startIndex);
+                            int closeIndex = total.Data.IndexOf('}', 0);
+                            string id = total.Data.Substring(startIndex, closeIndex - startIndex);
                             COALine line2 = (from l in lines
                                 where l.Id == id
                                 select l).FirstOrDefault<COALine>();
@@ -328,23 +328,22 @@ namespace Multi_100.Classes.COA
         {
             List<DetailAccountLine> list = new List<DetailAccountLine>();
             Dictionary<string, decimal> valuesByCG_Num = filler.GetValuesByCG_Num(this.FindSection(detailLine.Id));
-            foreach (string str in valuesByCG_Num.Keys)
+            foreach (string accountNumber in valuesByCG_Num.Keys)
             {
-                string compte = str;
                 // First() throws if the filler returns an account number that is missing from the
                 // loaded F_COMPTEG list.
-                Multi_100.Classes.Sage.F_COMPTEG gclass = (from c in comptes where c.CG_Num == compte select c).First<Multi_100.Classes.Sage.F_COMPTEG>();
+                Multi_100.Classes.Sage.F_COMPTEG generalAccount = (from c in comptes where c.CG_Num == accountNumber select c).First<Multi_100.Classes.Sage.F_COMPTEG>();
                 DetailAccountLine item = new DetailAccountLine();
-                item.AccountNumber = gclass.CG_Num;
+                item.AccountNumber = generalAccount.CG_Num;
                 if (!Properties.Settings.Default.UseFreeFieldAccountDescription)
                 {
-                    item.AccountTitle = gclass.CG_Intitule;
+                    item.AccountTitle = generalAccount.CG_Intitule;
                 }
                 else
                 {
-                    item.AccountTitle = (string) gclass.GetFreeFieldValue(string.Format(Resources.FreeFieldAccountDescriptionFormat, Properties.Settings.Default.FreeFieldAccountDescription, this._coaSettings.Language));
+                    item.AccountTitle = (string) generalAccount.GetFreeFieldValue(string.Format(Resources.FreeFieldAccountDescriptionFormat, Properties.Settings.Default.FreeFieldAccountDescription, this._coaSettings.Language));
                 }
-                item.Amount = valuesByCG_Num[gclass.CG_Num];
+                item.Amount = valuesByCG_Num[generalAccount.CG_Num];
                 list.Add(item);
             }
             // Zero amounts are dropped, and the remaining rows are ordered by account number for

@@ -108,7 +108,7 @@ namespace Multi_100.Classes.COA
       {
         sageCommand.CommandType = CommandType.Text;
         sageCommand.CommandText = command + commandWhere;
-        sageCommand.Parameters.AddRange((IEnumerable<SageParameter>)sageParameters);
+        sageCommand.Parameters.AddRange(sageParameters);
         DbDataReader reader = sageCommand.ExecuteReader();
         try
         {
@@ -130,11 +130,11 @@ namespace Multi_100.Classes.COA
                 // becomes 150 with sense 1 and is read back as -150.
                 if ((ecMontant2.GetValueOrDefault() >= new decimal(0) ? 0 : (ecMontant2.HasValue ? 1 : 0)) != 0)
                 {
-                  fEcriturec.EC_Sens = new short?((short)1);
+                  fEcriturec.EC_Sens = new short?(1);
                   fEcriturec.EC_Montant = new decimal?(Decimal.Negate(fEcriturec.EC_Montant.Value));
                 }
                 else
-                  fEcriturec.EC_Sens = new short?((short)0);
+                  fEcriturec.EC_Sens = new short?(0);
               }
               _ecritures.Add(fEcriturec);
             }
@@ -166,7 +166,7 @@ namespace Multi_100.Classes.COA
     private decimal GetValue(string data)
     {
       // The sum of an empty dictionary is 0, so a section with no matching account yields 0.
-      return GetValuesByCG_Num(data).Sum<KeyValuePair<string, decimal>>((Func<KeyValuePair<string, decimal>, decimal>) (d => d.Value));
+      return GetValuesByCG_Num(data).Sum<KeyValuePair<string, decimal>>(d => d.Value);
     }
 
     private Dictionary<string, decimal> GetValuesByCG_Num(string data)
@@ -177,15 +177,12 @@ namespace Multi_100.Classes.COA
         // Matching is by string prefix, so section data "60" also picks up accounts "601" and
         // "6061". Null or empty section data returns an empty dictionary. A null CG_Num in the
         // loaded entries throws here.
-        foreach (string key in _ecritures.Where<Sage.F_ECRITUREC>((Func<Sage.F_ECRITUREC, bool>) (e => e.CG_Num.StartsWith(data))).Select<Sage.F_ECRITUREC, string>((Func<Sage.F_ECRITUREC, string>) (e => e.CG_Num)).Distinct<string>().ToList<string>())
+        foreach (string key in _ecritures.Where<Sage.F_ECRITUREC>(e => e.CG_Num.StartsWith(data)).Select<Sage.F_ECRITUREC, string>(e => e.CG_Num).Distinct<string>().ToList<string>())
         {
           if (!string.IsNullOrEmpty(key) && !dictionary.ContainsKey(key))
           {
-            Dictionary<string, decimal> dictionary1 = dictionary;
-            string str = key;
-            string cgNum = key;
-            List<Sage.F_ECRITUREC> list = _ecritures.Where<Sage.F_ECRITUREC>((Func<Sage.F_ECRITUREC, bool>) (e => e.CG_Num == cgNum)).ToList<Sage.F_ECRITUREC>();
-            dictionary1.Add(str, GetTotal(list));
+            List<Sage.F_ECRITUREC> list = _ecritures.Where<Sage.F_ECRITUREC>(e => e.CG_Num == key).ToList<Sage.F_ECRITUREC>();
+            dictionary.Add(key, GetTotal(list));
           }
         }
       }
@@ -194,40 +191,40 @@ namespace Multi_100.Classes.COA
 
     private decimal GetTotal(List<Sage.F_ECRITUREC> ecritures)
     {
-      decimal num1 = 0M;
+      decimal total = 0M;
       foreach (Sage.F_ECRITUREC ecriture in ecritures)
       {
-        num1 += GetAmount(ecriture);
+        total += GetAmount(ecriture);
       }
-      return num1;
+      return total;
     }
 
     private decimal GetAmount(Sage.F_ECRITUREC ec)
     {
       // An entry with no amount counts as 0 in the totals.
-      decimal num1 = 0M;
+      decimal amount = 0M;
       decimal? ecMontant1 = ec.EC_Montant;
       if (ecMontant1.HasValue)
       {
         short? ecSens = ec.EC_Sens;
-        // num2 is 1 only when EC_Sens has a value equal to 0; a null or any non-zero sense counts
-        // as the negating side.
-        int num2 = ecSens.GetValueOrDefault() != (short) 0 ? 0 : (ecSens.HasValue ? 1 : 0);
+        // debitFlag is 1 only when EC_Sens has a value equal to 0; a null or any non-zero sense
+        // counts as the negating side.
+        int debitFlag = ecSens.GetValueOrDefault() != (short) 0 ? 0 : (ecSens.HasValue ? 1 : 0);
         decimal? ecMontant2;
-        decimal num3;
-        if (num2 == 0)
+        decimal signedAmount;
+        if (debitFlag == 0)
         {
           ecMontant2 = ec.EC_Montant;
-          num3 = Decimal.Negate(ecMontant2.Value);
+          signedAmount = Decimal.Negate(ecMontant2.Value);
         }
         else
         {
           ecMontant2 = ec.EC_Montant;
-          num3 = ecMontant2.Value;
+          signedAmount = ecMontant2.Value;
         }
-        num1 = num3;
+        amount = signedAmount;
       }
-      return num1;
+      return amount;
     }
   }
 }
