@@ -638,15 +638,15 @@ namespace Multi_100.Classes.OtherReports
                 {
                     // An account detail line is measured against its own section header, the
                     // non-detail line with the same Id, and not against the report base.
-                    DetailAccountLine lineJournal = lines.Where(l => l.Id == line.Id && !l.IsDetail).First();
+                    DetailAccountLine sectionLine = lines.Where(l => l.Id == line.Id && !l.IsDetail).First();
 
-                    if (lineJournal.AmountN != 0)
+                    if (sectionLine.AmountN != 0)
                     {
-                        line.PercentageN = Math.Abs(line.AmountN / lineJournal.AmountN);
+                        line.PercentageN = Math.Abs(line.AmountN / sectionLine.AmountN);
                     }
-                    if (lineJournal.AmountN1 != 0)
+                    if (sectionLine.AmountN1 != 0)
                     {
-                        line.PercentageN1 = Math.Abs(line.AmountN1 / lineJournal.AmountN1);
+                        line.PercentageN1 = Math.Abs(line.AmountN1 / sectionLine.AmountN1);
                     }
                 }
             }

@@ -317,7 +317,7 @@ namespace Multi_100.Classes.Sage
 
         public override object Clone()
         {
-            return new F_ECRITUREC((F_ECRITUREC)this);
+            return new F_ECRITUREC(this);
         }
 
         public override string GetTableName()

@@ -323,15 +323,15 @@ namespace Multi_100.Classes.Statement
 
 			// Dates and amounts in the declaration are parsed with French formatting, which means
 			// day before month and a comma as the decimal separator.
-			CultureInfo info1 = CultureInfo.GetCultureInfo("fr-FR");
+			CultureInfo frCulture = CultureInfo.GetCultureInfo("fr-FR");
 
 			object item = this.FindItem("01");
 			if (item != null)
-				this._startN = DateTime.Parse(((XSD.eCDFDeclarations_v1_1.TextField)item).Value, info1);
+				this._startN = DateTime.Parse(((XSD.eCDFDeclarations_v1_1.TextField)item).Value, frCulture);
 
 			item = this.FindItem("02");
 			if (item != null)
-				this._stopN = DateTime.Parse(((XSD.eCDFDeclarations_v1_1.TextField)item).Value, info1);
+				this._stopN = DateTime.Parse(((XSD.eCDFDeclarations_v1_1.TextField)item).Value, frCulture);
 
 			item = this.FindItem("03");
 			if (item != null)

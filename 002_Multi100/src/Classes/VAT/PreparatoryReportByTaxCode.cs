@@ -191,14 +191,14 @@ namespace Multi_100.Classes.VAT
             // JM_Date of 1 March with EC_Jour 15 gives 15 March, and both bounds are inclusive.
             s += ") AND T.TA_Code IS NOT NULL AND (T.JM_Date + T.EC_Jour - 1) BETWEEN @start AND @stop";
 
-            var lines = SageObjectFileCollection<F_ECRITUREC>.GetByWhere(_sageConn, s, parameters);
+            var ecritures = SageObjectFileCollection<F_ECRITUREC>.GetByWhere(_sageConn, s, parameters);
 
             // Entries posted on an account that is the VAT account of any tax code are dropped, so
             // only base amounts are totalled and the tax lines are not counted twice.
             var vatCG_NumList = taxCodes.Select(t => t.CG_Num).Distinct().ToList();
-            var lines2 = lines.Where(e => !vatCG_NumList.Contains(e.CG_Num)).ToList();
+            var nonVatEcritures = ecritures.Where(e => !vatCG_NumList.Contains(e.CG_Num)).ToList();
 
-            foreach (var ecriture in lines2)
+            foreach (var ecriture in nonVatEcritures)
             {
                 // First throws if an entry's account or tax code is missing from the lists passed
                 // in, so both lists must cover every account and code the query can return.

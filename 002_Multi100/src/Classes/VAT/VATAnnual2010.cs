@@ -5026,11 +5026,9 @@ namespace Multi_100.Classes.VAT
 
             // A check box counts as ticked only when its stored value is exactly "1". Any other
             // value, or a missing one, reads as false.
-            var rvBox204 = this.VATDeclarationFillerXml.GetValue("204");
-            _box204 = rvBox204 == "1";
+            _box204 = this.VATDeclarationFillerXml.GetValue("204") == "1";
 
-            var rvBox205 = this.VATDeclarationFillerXml.GetValue("205");
-            _box205 = rvBox205 == "1";
+            _box205 = this.VATDeclarationFillerXml.GetValue("205") == "1";
 
             // A missing amount defaults to "0", so an absent box reloads as zero.
             _box001 = decimal.Parse(this.VATDeclarationFillerXml.GetValue("001", "0"), cultureInfo);
@@ -5715,15 +5713,15 @@ namespace Multi_100.Classes.VAT
             // OrderBy is a stable sort, so lines with the same Box411 keep their order from the
             // list above.
             this._schedule = _schedule.OrderBy(l => l.Box411).ToList<ScheduleOfOverheadsLine>();
-            int num = _schedule.Count;
-            int num2 = 0;
+            int filledCount = _schedule.Count;
+            int blankCount = 0;
             // Pads the schedule with blank lines until it holds MaxLineSchedule lines, so the form
             // always shows a fixed grid. With 12 filled lines, 38 blanks are added. With 50 or
             // more filled lines, none are added and nothing is cut off.
-            while (num2 < MaxLineSchedule - num)
+            while (blankCount < MaxLineSchedule - filledCount)
             {
                 _schedule.Add(new ScheduleOfOverheadsLine());
-                num2++;
+                blankCount++;
             }
         }
     }

@@ -3612,7 +3612,6 @@ namespace Multi_100.Classes.VAT
             // One filtered list of codes is reused for every VAT amount below, so all of them
             // apply the same tax codes.
             List<F_TAXE> rateCodes = _taxCodes.Where(t => t.TA_Provenance == 0).ToList();
-            List<F_COMPTEG> fgenAccounts = _generalAccounts;
 
             // Details
 
@@ -3829,11 +3828,11 @@ namespace Multi_100.Classes.VAT
             {
                 // First throws InvalidOperationException if the account number is missing from
                 // _generalAccounts. If the number appears more than once, the first match is used.
-                F_COMPTEG fgenAccount = fgenAccounts.Where(c => c.CG_Num == cg_num).First();
-                decimal value = dictionary361[fgenAccount.CG_Num];
+                F_COMPTEG generalAccount = _generalAccounts.Where(c => c.CG_Num == cg_num).First();
+                decimal value = dictionary361[generalAccount.CG_Num];
                 // The indexer throws KeyNotFoundException if the VAT dictionary lacks an account
                 // that the base dictionary has.
-                decimal vatValue = dictionaryVAT361[fgenAccount.CG_Num];
+                decimal vatValue = dictionaryVAT361[generalAccount.CG_Num];
 
                 // A row is skipped only when both amounts are zero. A row with a base of 0 and
                 // non-zero VAT is kept.
@@ -3842,7 +3841,7 @@ namespace Multi_100.Classes.VAT
                     // The row's label is the account title CG_Intitule, so Box411, and with it the
                     // sort order, follows titles rather than account numbers. Two accounts with
                     // the same title give two rows with the same label.
-                    _schedule.Add(new ScheduleOfOverheadsLine(fgenAccount.CG_Intitule, value, vatValue));
+                    _schedule.Add(new ScheduleOfOverheadsLine(generalAccount.CG_Intitule, value, vatValue));
                 }
             }
 

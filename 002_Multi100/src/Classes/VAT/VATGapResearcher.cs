@@ -283,13 +283,13 @@ namespace Multi_100.Classes.VAT
                             if (diffSum > 0) // Als de som van de basis verschilt
                             {
                                 // Conclusie: Iets verwijderd, toegevoegd: TA_Code aangepast?
-                                int diff1 = baseAmounts.Sum(e => (int)e.Tag);
-                                int diff2 = vatAmounts.Sum(e => (int)e.Tag);
+                                int mergedBaseLines = baseAmounts.Sum(e => (int)e.Tag);
+                                int mergedVatLines = vatAmounts.Sum(e => (int)e.Tag);
                                 // Each merged line may account for one cent of rounding. A gap of
                                 // 0.02 gives (int)(0.02 * 100) = 2, so it counts as rounding once
                                 // either side was merged from 2 or more lines. A gap of 0.015
                                 // truncates to 1.
-                                bool isRoundingField = Math.Max(diff1, diff2) >= (int)(diffSum * 100);
+                                bool isRoundingField = Math.Max(mergedBaseLines, mergedVatLines) >= (int)(diffSum * 100);
                                 // Rounding-sized gaps are reported only when ShowRoundingErrors is
                                 // set.
                                 if (_showRoundingErrors || (!_showRoundingErrors && isRoundingField == false))
@@ -339,13 +339,13 @@ namespace Multi_100.Classes.VAT
 
         private void CheckNoVAT(List<F_TAXE> taxCodes, List<F_ECRITUREC> tiers, List<F_ECRITUREC> bases)
         {
-            List<string> vatRates;
+            List<string> TA_CodeList;
             List<short> ec_senses = tiers.Union(bases).Select(e => e.EC_Sens.Value).Distinct().ToList();
             foreach (short EC_Sens in ec_senses)
             {
                 // try this for both debit sens and credit sens
-                vatRates = tiers.Union(bases).Where(e => (string.IsNullOrEmpty(e.TA_Code) == false) && (e.EC_Sens == EC_Sens)).Select(e => e.TA_Code).Distinct().ToList();
-                foreach (var TA_Code in vatRates)
+                TA_CodeList = tiers.Union(bases).Where(e => (string.IsNullOrEmpty(e.TA_Code) == false) && (e.EC_Sens == EC_Sens)).Select(e => e.TA_Code).Distinct().ToList();
+                foreach (var TA_Code in TA_CodeList)
                 {
                     F_TAXE taxe = taxCodes.Where(t => t.TA_Code == TA_Code).FirstOrDefault();
                     // Only codes with a non-zero rate are checked. Of those, provenance 0 always

@@ -267,7 +267,7 @@ namespace Multi_100.Classes.VAT
 
 			if (!_acquisitionTable.IsGroupedByFamily)
 			{
-				numberLines = 19;
+				numberLines = AcquisitionTable2010.MaxLineFirstPage;
 
 				// An empty or short table is padded up to exactly the size of the first group.
 				if (_acquisitionTable.ImmobilizationLines.Count <= numberLines)
@@ -281,7 +281,7 @@ namespace Multi_100.Classes.VAT
 				{
 					// Past the first group, padding runs until the remainder fills whole groups of
 					// 26.
-					while ((_acquisitionTable.ImmobilizationLines.Count - numberLines) % 26 != 0)
+					while ((_acquisitionTable.ImmobilizationLines.Count - numberLines) % AcquisitionTable2010.MaxLineOtherPage != 0)
 					{
 						_acquisitionTable.AddEmptyLine();
 					}
@@ -295,7 +295,7 @@ namespace Multi_100.Classes.VAT
 					{
 						group++;
 						lineNumber = 0;
-						numberLines = 26;
+						numberLines = AcquisitionTable2010.MaxLineOtherPage;
 					}
 					line.Group = group;
 					lineNumber++;
@@ -330,7 +330,7 @@ namespace Multi_100.Classes.VAT
 			{
 				group = 1;
 				lineNumber = 0;
-				numberLines = 20;
+				numberLines = AmortizationTable2010.MaxLineFirstPage;
 
 				if (_amortizationTable.ImmobilizationLines.Count <= numberLines)
 				{
@@ -341,7 +341,7 @@ namespace Multi_100.Classes.VAT
 				}
 				else
 				{
-					while ((_amortizationTable.ImmobilizationLines.Count - numberLines) % 26 != 0)
+					while ((_amortizationTable.ImmobilizationLines.Count - numberLines) % AmortizationTable2010.MaxLineOtherPage != 0)
 					{
 						_amortizationTable.AddEmptyLine();
 					}
@@ -353,7 +353,7 @@ namespace Multi_100.Classes.VAT
 					{
 						group++;
 						lineNumber = 0;
-						numberLines = 26;
+						numberLines = AmortizationTable2010.MaxLineOtherPage;
 					}
 					line.Group = group;
 					lineNumber++;

@@ -236,7 +236,7 @@ namespace Multi_100.Classes.VAT
                 // Convert.ToInt32 rounds to the nearest whole number and sends halves to the even
                 // neighbour, so 2.5 gives 2, 3.5 gives 4 and 2.4 gives 2. A stored value outside
                 // the int range throws OverflowException, which aborts the constructor.
-                _box233 = Convert.ToInt32((decimal)box233.NumericField);
+                _box233 = Convert.ToInt32(box233.NumericField);
             }
             else
             {
@@ -247,7 +247,7 @@ namespace Multi_100.Classes.VAT
             {
                 // Same rounding as box 233: 7.5 gives 8, 6.5 gives 6. An out-of-range value
                 // throws.
-                _box234 = Convert.ToInt32((decimal)box234.NumericField);
+                _box234 = Convert.ToInt32(box234.NumericField);
             }
             else
             {
@@ -257,7 +257,7 @@ namespace Multi_100.Classes.VAT
             if (box235 != null && box235.NumericFieldSpecified)
             {
                 // Same rounding as box 233. An out-of-range value throws.
-                _box235 = Convert.ToInt32((decimal)box235.NumericField);
+                _box235 = Convert.ToInt32(box235.NumericField);
             }
             else
             {
@@ -267,7 +267,7 @@ namespace Multi_100.Classes.VAT
             if (box236 != null && box236.NumericFieldSpecified)
             {
                 // Same rounding as box 233. An out-of-range value throws.
-                _box236 = Convert.ToInt32((decimal)box236.NumericField);
+                _box236 = Convert.ToInt32(box236.NumericField);
             }
             else
             {

@@ -114,9 +114,9 @@ namespace Multi_100.Classes.eCDF
             this.FillDateStartStopN1(dossier, settings.Exercise, ref startN1, ref stopN1);
             if (stop > DateTime.Today)
                 stop = DateTime.Today;
-            StatementSettings balSettings = StatementSettings.Deserialize(settings.Model, settings.SettingsFile);
-            balSettings.SetSelectedVersion(settings.Version);
-            stat = new Multi_100.Classes.Statement.Statement(start, stop, startN1, stopN1, null, false, balSettings, dossier, devise, sageConn);
+            StatementSettings statementSettings = StatementSettings.Deserialize(settings.Model, settings.SettingsFile);
+            statementSettings.SetSelectedVersion(settings.Version);
+            stat = new Multi_100.Classes.Statement.Statement(start, stop, startN1, stopN1, null, false, statementSettings, dossier, devise, sageConn);
             stat.References = ((ECDFSettingsDetailReferences)settings.Detail).References;
             stat.PrintProvisional = false;
             stat.PrintMatricule = true;
