@@ -267,12 +267,10 @@ namespace Multi_100.Forms.Sage
                     // changing _generalAccounts during this enumeration would throw.
                     foreach (var compte in _generalAccounts.Where(g => g.CG_Type.Value == 1))
                     {
-                        var it = _generalAccounts;
-
                         // A total stays only if some remaining detail account extends its number.
                         // Total "60" stays while "6011" remains, but goes if only totals such as
                         // "601" are left.
-                        if (it.Where(g => g.CG_Type.Value == 0 && g.CG_Num.Length > compte.CG_Num.Length && g.CG_Num.StartsWith(compte.CG_Num)).Count() == 0)
+                        if (_generalAccounts.Where(g => g.CG_Type.Value == 0 && g.CG_Num.Length > compte.CG_Num.Length && g.CG_Num.StartsWith(compte.CG_Num)).Count() == 0)
                             accountsToRemove.Add(compte);
                     }
 

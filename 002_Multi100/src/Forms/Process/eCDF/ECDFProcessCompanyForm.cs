@@ -510,14 +510,14 @@ namespace Multi_100.Forms.Process.eCDF
                     // needs year and language only.
                     bool isBalance = category == Resources.DeclarationCategoryBalanceString
                         || category == Resources.DeclarationCategoryStatementString;
-                    bool is2005 = category == Resources.DeclarationCategoryCOAString;
+                    bool isCOA = category == Resources.DeclarationCategoryCOAString;
 
                     if ((isBalance
                         && cbType.SelectedItem != null
                         && cbYear.SelectedItem != null
                         && cbLanguage.SelectedItem != null
                         && cbModel.SelectedItem != null)
-                        || (is2005
+                        || (isCOA
                         && cbYear.SelectedItem != null
                         && cbLanguage.SelectedItem != null))
                     {
@@ -543,7 +543,7 @@ namespace Multi_100.Forms.Process.eCDF
 
                             model = cbModel.SelectedItem.ToString();
                         }
-                        else if (is2005)
+                        else if (isCOA)
                         {
                             year = cbYear.SelectedItem.ToString();
                             exercise = cbYear.SelectedIndex + 1;
@@ -732,7 +732,7 @@ namespace Multi_100.Forms.Process.eCDF
 
             // The exercise number is taken as the combo position plus one. This relies on cbYear
             // being filled in exercise order.
-            int exercise = _dossier.GetD_DebutExoFromExercise(cbYear.SelectedIndex + 1).Year;
+            int exerciseStartYear = _dossier.GetD_DebutExoFromExercise(cbYear.SelectedIndex + 1).Year;
 
             if (category == Resources.DeclarationCategoryBalanceString
                 || category == Resources.DeclarationCategoryStatementString)
@@ -740,7 +740,7 @@ namespace Multi_100.Forms.Process.eCDF
                 // Version 2 is offered only for exercises starting in 2012 or 2013. It is listed
                 // first so SelectedIndex 0 makes it the default. This matches the rule in
                 // OpenECDFSettingsDetailForm.
-                if (exercise >= 2012 && exercise <= 2013) cbVersion.Items.Add(2);
+                if (exerciseStartYear >= 2012 && exerciseStartYear <= 2013) cbVersion.Items.Add(2);
                 cbVersion.Items.Add(1);
 
                 cbVersion.SelectedIndex = 0;
@@ -808,11 +808,11 @@ namespace Multi_100.Forms.Process.eCDF
 
         void FillSettingsFile(ECDFSettings settings)
         {
-            // Despite its name, this holds the start date of the selected exercise. A template
-            // matches when its period contains that date. For example, an exercise starting on 1
-            // January 2014 matches From 2014-01-01 with To 2014-12-31, and also matches a
-            // From-only period starting in 2012.
-            DateTime dateFin = _dossier.GetD_DebutExoFromExercise(settings.Exercise);
+            // The start date of the selected exercise. A template matches when its period
+            // contains that date. For example, an exercise starting on 1 January 2014 matches
+            // From 2014-01-01 with To 2014-12-31, and also matches a From-only period starting in
+            // 2012.
+            DateTime exerciseStart = _dossier.GetD_DebutExoFromExercise(settings.Exercise);
             if (settings.Category == Resources.DeclarationCategoryBalanceString)
             {
                 BalanceType type;
@@ -854,8 +854,8 @@ namespace Multi_100.Forms.Process.eCDF
                         if (balanceSettings.Period.FromSpecified
                             && balanceSettings.Period.ToSpecified)
                         {
-                            if (balanceSettings.Period.From.Date <= dateFin
-                                && dateFin <= balanceSettings.Period.To.Date)
+                            if (balanceSettings.Period.From.Date <= exerciseStart
+                                && exerciseStart <= balanceSettings.Period.To.Date)
                             {
                                 // The first matching file in GetFiles order wins. That order is
                                 // not sorted, so overlapping templates in one folder give no fixed
@@ -869,7 +869,7 @@ namespace Multi_100.Forms.Process.eCDF
                         {
                             if (balanceSettings.Period.FromSpecified)
                             {
-                                if (balanceSettings.Period.From.Date <= dateFin)
+                                if (balanceSettings.Period.From.Date <= exerciseStart)
                                 {
                                     settings.SettingsFile = file.Name;
 
@@ -878,7 +878,7 @@ namespace Multi_100.Forms.Process.eCDF
                             }
                             else if (balanceSettings.Period.ToSpecified)
                             {
-                                if (balanceSettings.Period.To.Date >= dateFin)
+                                if (balanceSettings.Period.To.Date >= exerciseStart)
                                 {
                                     settings.SettingsFile = file.Name;
 
@@ -920,8 +920,8 @@ namespace Multi_100.Forms.Process.eCDF
                         if (statementSettings.Period.FromSpecified
                             && statementSettings.Period.ToSpecified)
                         {
-                            if (statementSettings.Period.From.Date <= dateFin
-                                && dateFin <= statementSettings.Period.To.Date)
+                            if (statementSettings.Period.From.Date <= exerciseStart
+                                && exerciseStart <= statementSettings.Period.To.Date)
                             {
                                 settings.SettingsFile = file.Name;
 
@@ -932,7 +932,7 @@ namespace Multi_100.Forms.Process.eCDF
                         {
                             if (statementSettings.Period.FromSpecified)
                             {
-                                if (statementSettings.Period.From.Date <= dateFin)
+                                if (statementSettings.Period.From.Date <= exerciseStart)
                                 {
                                     settings.SettingsFile = file.Name;
 
@@ -941,7 +941,7 @@ namespace Multi_100.Forms.Process.eCDF
                             }
                             else if (statementSettings.Period.ToSpecified)
                             {
-                                if (statementSettings.Period.To.Date >= dateFin)
+                                if (statementSettings.Period.To.Date >= exerciseStart)
                                 {
                                     settings.SettingsFile = file.Name;
 
@@ -960,32 +960,32 @@ namespace Multi_100.Forms.Process.eCDF
                 DirectoryInfo folder = new DirectoryInfo(path);
                 foreach (FileInfo file in folder.GetFiles("*.xml"))
                 {
-                    COASettings settings2005 = COASettings.Deserialize(file.FullName);
+                    COASettings coaSettings = COASettings.Deserialize(file.FullName);
 
-                    if (settings2005.OfficialSpecified && settings2005.Official
-                        && settings2005.eCDFSpecified && settings2005.eCDF
-                        && settings2005.Language.ToString() == settings.Language
-                        && settings2005.Period != null)
+                    if (coaSettings.OfficialSpecified && coaSettings.Official
+                        && coaSettings.eCDFSpecified && coaSettings.eCDF
+                        && coaSettings.Language.ToString() == settings.Language
+                        && coaSettings.Period != null)
                     {
-                        if (settings2005.Period.FromSpecified && settings2005.Period.ToSpecified)
+                        if (coaSettings.Period.FromSpecified && coaSettings.Period.ToSpecified)
                         {
-                            if (settings2005.Period.From.Date <= dateFin && dateFin <= settings2005.Period.To.Date)
+                            if (coaSettings.Period.From.Date <= exerciseStart && exerciseStart <= coaSettings.Period.To.Date)
                             {
                                 settings.SettingsFile = file.Name;
 
                                 break;
                             }
                         }
-                        else if (settings2005.Period.FromSpecified)
+                        else if (coaSettings.Period.FromSpecified)
                         {
-                            if (settings2005.Period.From.Date <= dateFin)
+                            if (coaSettings.Period.From.Date <= exerciseStart)
                             {
                                 settings.SettingsFile = file.Name;
                             }
                         }
-                        else if (settings2005.Period.ToSpecified)
+                        else if (coaSettings.Period.ToSpecified)
                         {
-                            if (settings2005.Period.To.Date >= dateFin)
+                            if (coaSettings.Period.To.Date >= exerciseStart)
                             {
                                 settings.SettingsFile = file.Name;
 

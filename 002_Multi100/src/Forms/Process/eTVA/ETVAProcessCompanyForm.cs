@@ -233,8 +233,8 @@ namespace Multi_100.Forms.Process.eTVA
                     bool immobilization = _settings.Where(s => s.DeclarationCategory == DeclarationCategory.Immobilization).Any();
                     if (immobilization && settings.DeclarationCategory != DeclarationCategory.Immobilization || !immobilization && settings.DeclarationCategory == DeclarationCategory.Immobilization)
                     {
-                        DeclarationCategoryString category2 = new DeclarationCategoryString(DeclarationCategory.Immobilization);
-                        throw new Exception(string.Format(Resources.ExceptionIncompatibleTargetSystemFormat, category2.Title));
+                        DeclarationCategoryString immobilizationCategory = new DeclarationCategoryString(DeclarationCategory.Immobilization);
+                        throw new Exception(string.Format(Resources.ExceptionIncompatibleTargetSystemFormat, immobilizationCategory.Title));
                     }
                 }
 
@@ -322,7 +322,7 @@ namespace Multi_100.Forms.Process.eTVA
                 categories.ValueListItems.Add(DeclarationCategory.Provision, new DeclarationCategoryString(DeclarationCategory.Provision).Title);
                 categories.ValueListItems.Add(DeclarationCategory.Immobilization, new DeclarationCategoryString(DeclarationCategory.Immobilization).Title);
             }
-            e.Layout.Bands[0].Columns["DeclarationCategory"].ValueList = (IValueList)e.Layout.ValueLists["DeclarationCategory"];
+            e.Layout.Bands[0].Columns["DeclarationCategory"].ValueList = e.Layout.ValueLists["DeclarationCategory"];
         }
 
         private void ugETVASettings_InitializeRow(object sender, InitializeRowEventArgs e)
@@ -812,13 +812,13 @@ namespace Multi_100.Forms.Process.eTVA
         {
             // ComponentFiller returns DateTime.MinValue when it has no date to suggest. In that
             // case, or when the list does not hold that year, the year is left alone.
-            DateTime today = ComponentFiller.FillPeriod(cbPeriod, type);
+            DateTime date = ComponentFiller.FillPeriod(cbPeriod, type);
 
             lblPeriod.Enabled = cbPeriod.Enabled;
 
-            if (today != DateTime.MinValue && cbYear.Items.Contains(today.Year))
+            if (date != DateTime.MinValue && cbYear.Items.Contains(date.Year))
             {
-                cbYear.SelectedItem = today.Year;
+                cbYear.SelectedItem = date.Year;
             }
         }
 

@@ -350,12 +350,12 @@ namespace Multi_100.Forms.Report.Balance
 
                 string name = (string)cbBalance.SelectedItem;
                 LanguageType language = (LanguageType)cbLanguage.SelectedItem;
-                int model = 0;
+                int version = 0;
                 // When no version is listed, version 0 is passed.
-                if (cbVersion.SelectedIndex != -1) model = (int)cbVersion.SelectedItem;
+                if (cbVersion.SelectedIndex != -1) version = (int)cbVersion.SelectedItem;
 
                 BalanceSettings settings = _settings.Where(s => s.Name == name && s.Language == language).First();
-                settings.SetSelectedVersion(model);
+                settings.SetSelectedVersion(version);
 
                 // The clone, not Program.Dossier, receives the company's data.
                 P_DOSSIER dossier = (P_DOSSIER) Program.Dossier.Clone();

@@ -70,23 +70,23 @@ namespace Multi_100.Forms.Report.OtherReports
         {
             XSD.Settings.OtherReports.OtherReportsSettings.OtherReportsSettings
                 otherReportsSettings = _otherReports.GetOtherReportsSettings();
-            string statementType;
+            string yearsPeriod;
 
             // Both years are shown when the period crosses a year boundary. Otherwise only the
             // start year is shown.
             if (_otherReports.StartN.Year != _otherReports.StopN.Year)
             {
-                statementType = String.Format(Resources.PeriodYearsFormat,
+                yearsPeriod = String.Format(Resources.PeriodYearsFormat,
                     _otherReports.StartN.Year, _otherReports.StopN.Year);
             }
             else
             {
-                statementType = _otherReports.StartN.Year.ToString();
+                yearsPeriod = _otherReports.StartN.Year.ToString();
             }
 
             // Text still holds the designer template here. {0} takes the settings object's string
             // form and {1} takes the year text.
-            return String.Format(Text, otherReportsSettings, statementType);
+            return String.Format(Text, otherReportsSettings, yearsPeriod);
         }
         // ------------------------------------------------------------------
         private void GenerateReport()

@@ -344,7 +344,7 @@ namespace Multi_100.Forms.Report.Statement
                 statementSettings.SetSelectedVersion(version);
 
                 // Copy dossier to adapt it
-                P_DOSSIER dossier = (P_DOSSIER)((Pro.Sage.Data.SageObject)Program.Dossier).Clone();
+                P_DOSSIER dossier = (P_DOSSIER)Program.Dossier.Clone();
 
                 // Change dossier company settings information
                 if ((Settings.Default.UseCompaniesSettingsData) && (this._company != null))

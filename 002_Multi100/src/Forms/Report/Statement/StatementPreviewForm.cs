@@ -71,23 +71,23 @@ namespace Multi_100.Forms.Report.Statement
         {
             XSD.Settings.Statement.StatementSettings.StatementSettings
                 statementSettings = _statement.GetStatementSettings();
-            string statementType;
+            string yearsPeriod;
 
             // A period spanning two calendar years shows both years through PeriodYearsFormat.
             // Otherwise only the start year is shown.
             if (_statement.StartN.Year != _statement.StopN.Year)
             {
-                statementType = String.Format(Resources.PeriodYearsFormat,
+                yearsPeriod = String.Format(Resources.PeriodYearsFormat,
                     _statement.StartN.Year, _statement.StopN.Year);
             }
             else
             {
-                statementType = _statement.StartN.Year.ToString();
+                yearsPeriod = _statement.StartN.Year.ToString();
             }
 
             // Text still holds the designer template here. {0} takes the settings object's string
             // form and {1} takes the year text.
-            return String.Format(Text, statementSettings, statementType);
+            return String.Format(Text, statementSettings, yearsPeriod);
         }
         // ------------------------------------------------------------------
         private void GenerateReport()

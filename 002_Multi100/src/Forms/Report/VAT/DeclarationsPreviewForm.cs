@@ -540,12 +540,12 @@ namespace Multi_100.Forms.Report.VAT
                     string.Format(Resources.ReportVATImmobilization2010Format, _vat.Language);
 
                 // Acquisition
-                vatReportViewer.LocalReport.SetParameters(new ReportParameter("MaxLineFirstPageAcquisition", 19.ToString()));
-                vatReportViewer.LocalReport.SetParameters(new ReportParameter("MaxLineOtherPageAcquisition", 26.ToString()));
+                vatReportViewer.LocalReport.SetParameters(new ReportParameter("MaxLineFirstPageAcquisition", AcquisitionTable2010.MaxLineFirstPage.ToString()));
+                vatReportViewer.LocalReport.SetParameters(new ReportParameter("MaxLineOtherPageAcquisition", AcquisitionTable2010.MaxLineOtherPage.ToString()));
 
                 // Amortization
-                vatReportViewer.LocalReport.SetParameters(new ReportParameter("MaxLineFirstPageAmortization", 20.ToString()));
-                vatReportViewer.LocalReport.SetParameters(new ReportParameter("MaxLineOtherPageAmortization", 26.ToString()));
+                vatReportViewer.LocalReport.SetParameters(new ReportParameter("MaxLineFirstPageAmortization", AmortizationTable2010.MaxLineFirstPage.ToString()));
+                vatReportViewer.LocalReport.SetParameters(new ReportParameter("MaxLineOtherPageAmortization", AmortizationTable2010.MaxLineOtherPage.ToString()));
             }
             else
             {
@@ -587,8 +587,8 @@ namespace Multi_100.Forms.Report.VAT
             vatReportViewer.LocalReport.DataSources.Add(immobilizationLinesReportDataSource);
 
             // Page line limits for the acquisition table printed on its own.
-            vatReportViewer.LocalReport.SetParameters(new ReportParameter("MaxLineFirstPage", 19.ToString()));
-            vatReportViewer.LocalReport.SetParameters(new ReportParameter("MaxLineOtherPage", 26.ToString()));
+            vatReportViewer.LocalReport.SetParameters(new ReportParameter("MaxLineFirstPage", AcquisitionTable2010.MaxLineFirstPage.ToString()));
+            vatReportViewer.LocalReport.SetParameters(new ReportParameter("MaxLineOtherPage", AcquisitionTable2010.MaxLineOtherPage.ToString()));
         }
 
         private void GenerateVATImmobilizationAmortizationTable2010()
@@ -615,8 +615,8 @@ namespace Multi_100.Forms.Report.VAT
 
             // The amortization table allows one more line on its first page than the acquisition
             // table.
-            vatReportViewer.LocalReport.SetParameters(new ReportParameter("MaxLineFirstPage", 20.ToString()));
-            vatReportViewer.LocalReport.SetParameters(new ReportParameter("MaxLineOtherPage", 26.ToString()));
+            vatReportViewer.LocalReport.SetParameters(new ReportParameter("MaxLineFirstPage", AmortizationTable2010.MaxLineFirstPage.ToString()));
+            vatReportViewer.LocalReport.SetParameters(new ReportParameter("MaxLineOtherPage", AmortizationTable2010.MaxLineOtherPage.ToString()));
         }
         #endregion
     }

@@ -401,30 +401,30 @@ namespace Multi_100.Forms.Setting.Balance
                 switch (type)
                 {
                     case ClauseType.Like:
-                        var p = new BalanceSettingsParameter(type, sens);
-                        p.AddValue(currentControl.Text);
+                        var paramLike = new BalanceSettingsParameter(type, sens);
+                        paramLike.AddValue(currentControl.Text);
 
                         // On blank text nothing is added, and the method returns before the grid
                         // refresh and the clearing of the box.
                         if (String.IsNullOrWhiteSpace(currentControl.Text)) return;
                         
-                        _balanceParams.Add(p);
+                        _balanceParams.Add(paramLike);
                         break;
                     case ClauseType.Between:
-                        var p2 = new BalanceSettingsParameter(type, sens);
+                        var paramBetween = new BalanceSettingsParameter(type, sens);
                         // Values are always stored as from, then to, whichever of the two boxes
                         // Enter was pressed in.
                         if (currentControl == tbBetweenFrom)
                         {
                             secondControl = tbBetweenTo;
-                            p2.AddValue(currentControl.Text);
-                            p2.AddValue(secondControl.Text);
+                            paramBetween.AddValue(currentControl.Text);
+                            paramBetween.AddValue(secondControl.Text);
                         }
                         else
                         {
                             secondControl = tbBetweenFrom;
-                            p2.AddValue(secondControl.Text);
-                            p2.AddValue(currentControl.Text);
+                            paramBetween.AddValue(secondControl.Text);
+                            paramBetween.AddValue(currentControl.Text);
                         }
 
                         // Both bounds must be non-blank. Otherwise nothing is added and both boxes
@@ -432,7 +432,7 @@ namespace Multi_100.Forms.Setting.Balance
                         if (String.IsNullOrWhiteSpace(currentControl.Text) ||
                             String.IsNullOrWhiteSpace((secondControl.Text))) return;
                         
-                        _balanceParams.Add(p2);
+                        _balanceParams.Add(paramBetween);
                         break;
                     case ClauseType.In:
                         if (String.IsNullOrWhiteSpace(currentControl.Text)) return;
@@ -445,9 +445,9 @@ namespace Multi_100.Forms.Setting.Balance
                         {
                             if (String.IsNullOrWhiteSpace(value)) continue;
 
-                            var p3 = new BalanceSettingsParameter(type, sens);
-                            p3.AddValue(value.Trim());
-                            _balanceParams.Add(p3);
+                            var paramIn = new BalanceSettingsParameter(type, sens);
+                            paramIn.AddValue(value.Trim());
+                            _balanceParams.Add(paramIn);
                         }
                         break;
                 }
@@ -633,10 +633,10 @@ namespace Multi_100.Forms.Setting.Balance
                 var clause = new Clause();
                 clause.Type = param.GetClauseType();
                 clause.Sens = param.GetSensType();
-                var c = clauses.IndexOf(clause);
-                if (c != -1)
+                var index = clauses.IndexOf(clause);
+                if (index != -1)
                 {
-                    clause = clauses[c];
+                    clause = clauses[index];
                 }
                 else
                 {

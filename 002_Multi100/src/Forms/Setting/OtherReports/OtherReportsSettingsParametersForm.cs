@@ -372,12 +372,12 @@ namespace Multi_100.Forms.Setting.OtherReports
                         // A comma-separated list gives one trimmed row per item, so "401, 411"
                         // becomes the rows 401 and 411. An empty segment, as in "401,,411", is
                         // still added as a blank value.
-                        var ins = textBox.Text.Split(new[] { ',' });
+                        var values = textBox.Text.Split(new[] { ',' });
 
-                        foreach (var i in ins)
+                        foreach (var value in values)
                         {
                             var paramIn = new OtherReportsSettingsParameter(type, sens);
-                            paramIn.AddValue(i.Trim());
+                            paramIn.AddValue(value.Trim());
 
                             this._otherReportsParams.Add(paramIn);
                         }
@@ -493,13 +493,13 @@ namespace Multi_100.Forms.Setting.OtherReports
 
             foreach (var file in otherFiles)
             {
-                var otherFile = OtherReportsSettings.Deserialize(this._model, file.Name);
+                var otherSettings = OtherReportsSettings.Deserialize(this._model, file.Name);
 
                 // Files with a different Id belong to other reports and are left untouched. The
                 // same clause list is assigned to each matching file.
-                if (otherFile.Id == this._settings.Id)
+                if (otherSettings.Id == this._settings.Id)
                 {
-                    var section = otherFile.Sections.Where(s => s.Id == this._section.Id).FirstOrDefault();
+                    var section = otherSettings.Sections.Where(s => s.Id == this._section.Id).FirstOrDefault();
 
                     if (section != null)
                     {
@@ -511,7 +511,7 @@ namespace Multi_100.Forms.Setting.OtherReports
                         section.Parameters.GeneralAccounts = generalAccounts;
                     }
 
-                    OtherReportsSettings.Serialize(otherFile, this._model, file.Name);
+                    OtherReportsSettings.Serialize(otherSettings, this._model, file.Name);
                 }
             }
         }

@@ -334,21 +334,21 @@ namespace Multi_100.Forms.Setting.Statement
         private void SaveOtherLanguages()
         {
             // Récupérer le répertoire du pays.
-            string portablePath = PathUtils.GetFullPath(Settings.Default.SettingsPath + "\\" +
-                                                        Settings.Default.StatementFolderName + "\\" + _model);
+            string path = PathUtils.GetFullPath(Settings.Default.SettingsPath + "\\" +
+                                                Settings.Default.StatementFolderName + "\\" + _model);
 
             // Instancier le répertoire et récupérer les fichiers.
-            var directoryInfo = new DirectoryInfo(portablePath);
+            var directoryInfo = new DirectoryInfo(path);
             // GetFiles throws if the model folder does not exist. During an import, that exception
             // reaches the import handler's catch after the current statement has already been
             // saved.
-            var portableSettingsFiles = directoryInfo.GetFiles("*.xml").ToList();
+            var files = directoryInfo.GetFiles("*.xml").ToList();
 
             // Vérifier si il existe d'autres fichiers.
-            foreach (FileInfo portableSettingsFile in portableSettingsFiles.Where(f => f.Name != _statement))
+            foreach (FileInfo file in files.Where(f => f.Name != _statement))
             {
                 // Charger le paramétrage.
-                StatementSettings settings = StatementSettings.Deserialize(_model, portableSettingsFile.Name);
+                StatementSettings settings = StatementSettings.Deserialize(_model, file.Name);
 
                 // Vérifier l'identifiant.
                 if (settings.Id == _settings.Id)
@@ -357,7 +357,7 @@ namespace Multi_100.Forms.Setting.Statement
                     _settings.CopySettings(settings);
 
                     // Sérialiser les données.
-                    StatementSettings.Serialize(settings, _model, portableSettingsFile.Name);
+                    StatementSettings.Serialize(settings, _model, file.Name);
                 }
             }
         }

@@ -342,15 +342,15 @@ namespace Multi_100.Forms.Setting.VAT
 						{
 							if (childForm is VATSettingsFieldsForm)
 							{
-								VATSettingsFieldsForm vatSettingsFiedsForm = (VATSettingsFieldsForm)childForm;
+								VATSettingsFieldsForm vatSettingsFieldsForm = (VATSettingsFieldsForm)childForm;
 
-								if ((vatSettingsFiedsForm.Model == this._model) &&
-									(vatSettingsFiedsForm.DeclarationCategory == this._category) &&
-									(vatSettingsFiedsForm.DeclarationType == this._type) &&
-									(vatSettingsFiedsForm.Period.Equals(this._period)) &&
-									(vatSettingsFiedsForm.Box.Id == box.Id))
+								if ((vatSettingsFieldsForm.Model == this._model) &&
+									(vatSettingsFieldsForm.DeclarationCategory == this._category) &&
+									(vatSettingsFieldsForm.DeclarationType == this._type) &&
+									(vatSettingsFieldsForm.Period.Equals(this._period)) &&
+									(vatSettingsFieldsForm.Box.Id == box.Id))
 								{
-									form = vatSettingsFiedsForm;
+									form = vatSettingsFieldsForm;
 									activated = true;
 									break;
 								}

@@ -346,10 +346,10 @@ namespace Multi_100.XSD.Settings.Statement.StatementSettings {
         {
             Pro.Serialization.XmlSerializer<StatementSettings> serializer = new Pro.Serialization.XmlSerializer<StatementSettings>();
 
-            string filePath = System.IO.Path.GetDirectoryName(path);
+            string directoryPath = System.IO.Path.GetDirectoryName(path);
 
-            if (!System.IO.Directory.Exists(filePath))
-                System.IO.Directory.CreateDirectory(filePath);
+            if (!System.IO.Directory.Exists(directoryPath))
+                System.IO.Directory.CreateDirectory(directoryPath);
 
             System.Xml.XmlWriterSettings xmlSettings = new System.Xml.XmlWriterSettings();
             xmlSettings.Indent = true;
