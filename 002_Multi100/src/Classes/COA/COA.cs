@@ -218,10 +218,10 @@ namespace Multi_100.Classes.COA
         /// </summary>
         private void FillTotals(List<COALine> lines)
         {
-            List<COALine> list = (from l in lines
+            List<COALine> totalLines = (from l in lines
                 where l.IsTotal
                 select l).ToList<COALine>();
-            using (List<COALine>.Enumerator enumerator = list.GetEnumerator())
+            using (List<COALine>.Enumerator enumerator = totalLines.GetEnumerator())
             {
                 while (enumerator.MoveNext())
                 {
@@ -238,21 +238,21 @@ namespace Multi_100.Classes.COA
                             int startIndex = total.Data.IndexOf('{', 0) + 1;
                             int closeIndex = total.Data.IndexOf('}', 0);
                             string id = total.Data.Substring(startIndex, closeIndex - startIndex);
-                            COALine line2 = (from l in lines
+                            COALine referencedLine = (from l in lines
                                 where l.Id == id
                                 select l).FirstOrDefault<COALine>();
-                            if (line2 != null)
+                            if (referencedLine != null)
                             {
-                                if ((line2.Type != SectionType.Total) || ((line2.Type == SectionType.Total) && line2.IsCalculated))
+                                if ((referencedLine.Type != SectionType.Total) || ((referencedLine.Type == SectionType.Total) && referencedLine.IsCalculated))
                                 {
                                     // Amounts are written with en-US "f2" so the decimal separator
                                     // is always "." whatever the machine culture. DataTable
                                     // expressions would not parse a comma decimal. For example,
                                     // 1234.5 becomes "1234.50".
-                                    total.Data = total.Data.Replace('{' + id + '}', line2.Amount.ToString("f2", CultureInfo.GetCultureInfo("en-US")));
+                                    total.Data = total.Data.Replace('{' + id + '}', referencedLine.Amount.ToString("f2", CultureInfo.GetCultureInfo("en-US")));
                                     continue;
                                 }
-                                total.Data = total.Data.Replace('{' + id + '}', '(' + line2.Data + ')');
+                                total.Data = total.Data.Replace('{' + id + '}', '(' + referencedLine.Data + ')');
                             }
                             else
                             {

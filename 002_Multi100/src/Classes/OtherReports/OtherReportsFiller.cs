@@ -168,14 +168,13 @@ namespace Multi_100.Classes.OtherReports
                             if (f_ecritureC.EC_Montant != null)
                             {
                                 Decimal? ec_Montant = f_ecritureC.EC_Montant;
-                                Decimal num = 0;
                                 // Accounts whose net balance is negative are stored with EC_Sens 1
                                 // and a positive amount. Others, including zero, get EC_Sens 0.
                                 // This matches the shape of raw entries, so GetAmount and GetTotal
                                 // treat the totals like single entries. For example, a net of -40
                                 // becomes EC_Sens 1 with amount 40, and a net of 70 stays EC_Sens
                                 // 0 with amount 70.
-                                if (ec_Montant.GetValueOrDefault() < num & ec_Montant != null)
+                                if (ec_Montant.GetValueOrDefault() < 0 & ec_Montant != null)
                                 {
                                     f_ecritureC.EC_Sens = new short?(1);
                                     f_ecritureC.EC_Montant = new Decimal?(Decimal.Negate(f_ecritureC.EC_Montant.Value));
