@@ -20,8 +20,7 @@ namespace Pro.Sage.Data
         SageTransaction _sageTran;
         List<SageParameter> _sageParameters;
         bool _disposed;
-        string _commandTemplate;
-        string _replacedCommandText;
+        string _commandTemplate = String.Empty;
 
         public SageCommand(SageConnection sageConn)
         {
@@ -119,6 +118,8 @@ namespace Pro.Sage.Data
             set
             {
                 _dbComm.CommandText = value;
+                // Kept apart, as the ODBC mode writes the parameter values into the command text.
+                _commandTemplate = _dbComm.CommandText;
             }
         }
 
@@ -398,12 +399,7 @@ namespace Pro.Sage.Data
         /// </summary>
         private void ReplaceParameters()
         {
-            // All parameters are substituted into the original command text in a single pass.
-            if (_replacedCommandText == null || _dbComm.CommandText != _replacedCommandText)
-            {
-                _commandTemplate = _dbComm.CommandText;
-            }
-
+            // All parameters are substituted into the command text as it was set, in a single pass.
             Dictionary<string, string> values = new Dictionary<string, string>();
 
             foreach (SageParameter sageParameter in _sageParameters)
@@ -512,7 +508,6 @@ namespace Pro.Sage.Data
             }
 
             _dbComm.CommandText = commandText;
-            _replacedCommandText = commandText;
         }
 
         #endregion Private Methods
