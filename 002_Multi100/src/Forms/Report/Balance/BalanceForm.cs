@@ -389,9 +389,9 @@ namespace Multi_100.Forms.Report.Balance
                 Program.ShowExceptions(this, ex);
             }
 
-            // eCDF runs only when a balance object was built and generated. Its errors are
-            // reported apart from those of the preview.
-            if (cbECDF.Checked && balance != null && generated)
+            // eCDF runs only when the balance was generated. Its errors are reported apart from
+            // those of the preview.
+            if (cbECDF.Checked && generated)
             {
                 try
                 {

@@ -387,7 +387,7 @@ namespace Multi_100.Forms.Report.Statement
 
             // The export runs only if generation succeeded. It has its own try, so an export
             // failure leaves the preview open.
-            if (cbECDF.Checked && statement != null && generated)
+            if (cbECDF.Checked && generated)
             {
                 try
                 {
