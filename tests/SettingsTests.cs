@@ -148,6 +148,27 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void UpgradeOfANewSettingsFolderCopiesTheDefaultModelsIntoIt()
+        {
+            // A settings folder chosen anew in the options: no Declarations, Balance or Statement
+            // folder yet.
+            string shipped = AppDomain.CurrentDomain.BaseDirectory;
+            CopyFolder(Path.Combine(shipped, "DefaultSettings"), Path.Combine(_folder, "DefaultSettings"));
+            AppSettings.Default.SettingsPath = Path.Combine(_folder, "Settings");
+            AppSettings.Default.DefaultSettingsPath = Path.Combine(_folder, "DefaultSettings");
+            Directory.CreateDirectory(AppSettings.Default.SettingsPath);
+
+            ProgressEndEventArgs end = null;
+            Upgrader upgrader = new Upgrader();
+            upgrader.ProgressEnd += delegate(object sender, ProgressEndEventArgs e) { end = e; };
+            upgrader.Upgrade();
+
+            Assert.True(end.EndReason == EndReason.Normally, end.Message);
+            string model = Path.Combine(AppSettings.Default.DeclarationsFolderName, AppSettings.Default.DefaultVATModel);
+            Assert.Equal(FileNames(Path.Combine(_folder, "DefaultSettings", model)), FileNames(Path.Combine(_folder, "Settings", model)));
+        }
+
         private static string[] FileNames(string folder)
         {
             return Directory.GetFiles(folder).Select(f => Path.GetFileName(f)).OrderBy(n => n).ToArray();

@@ -232,8 +232,10 @@ namespace Multi_100.Classes
                                                                    Settings.Default.DefaultVATModel);
 
             DirectoryInfo root = new DirectoryInfo(PathUtils.GetFullPath(Settings.Default.SettingsPath + "\\" + Settings.Default.DeclarationsFolderName));
-            // Requires the Declarations folder to exist. If it does not, the exception ends the
-            // whole run with Error and the later steps, including Upgrade6, do not run.
+            // A settings path without a Declarations folder has nothing to upgrade here;
+            // Upgrade6 creates the folder and copies the default files.
+            if (!root.Exists)
+                return;
             foreach (DirectoryInfo directory in root.GetDirectories()) {
                 // ToList takes a snapshot of the files before any of them is rewritten.
                 foreach (FileInfo file in directory.GetFiles("*.xml").ToList()) {
@@ -272,6 +274,8 @@ namespace Multi_100.Classes
                                                                    Settings.Default.DefaultBalanceModel);
 
             DirectoryInfo root = new DirectoryInfo(PathUtils.GetFullPath(Settings.Default.SettingsPath + "\\" + Settings.Default.BalanceFolderName));
+            if (!root.Exists)
+                return;
             foreach (DirectoryInfo directory in root.GetDirectories()) {
                 foreach (FileInfo file in directory.GetFiles("*.xml").ToList()) {
                     // Structure runs first so the stored Id, type and name are in the new form
@@ -426,6 +430,8 @@ namespace Multi_100.Classes
                                                                    Settings.Default.DefaultStatementModel);
 
             DirectoryInfo root = new DirectoryInfo(PathUtils.GetFullPath(Settings.Default.SettingsPath + "\\" + Settings.Default.StatementFolderName));
+            if (!root.Exists)
+                return;
             foreach (DirectoryInfo directory in root.GetDirectories()) {
                 foreach (FileInfo file in directory.GetFiles("*.xml").ToList()) {
                     this.UpgradeStatementStructure(file);
