@@ -246,6 +246,46 @@ namespace Tests
         #region Rules the declarations rest on
 
         /// <summary>
+        /// An asset bought in the year that depreciates from its service date and is not yet in
+        /// service has no depreciation start: the acquisition list gives its acquisition date.
+        /// </summary>
+        [Fact]
+        public void AcquisitionNotYetInServiceIsListedAtItsAcquisitionDate()
+        {
+            using (SageConnection connection = OpenAcme())
+            {
+                using (SageCommand command = connection.CreateCommand())
+                {
+                    command.CommandText = "INSERT INTO F_IMMOBILISATION (IM_Code, IM_Intitule, FA_CodeFamille, IM_ValAcq, IM_DateAcq, IM_Depart01, IM_CptImmo) VALUES (@IM_Code, @IM_Intitule, @FA_CodeFamille, @IM_ValAcq, @IM_DateAcq, @IM_Depart01, @IM_CptImmo)";
+                    command.Parameters.Add(new SageParameter("@IM_Code", SageDbType.VarChar, "IM006"));
+                    command.Parameters.Add(new SageParameter("@IM_Intitule", SageDbType.VarChar, "Imprimante en commande"));
+                    command.Parameters.Add(new SageParameter("@FA_CodeFamille", SageDbType.VarChar, "INFO"));
+                    command.Parameters.Add(new SageParameter("@IM_ValAcq", SageDbType.Numeric, 1500m));
+                    command.Parameters.Add(new SageParameter("@IM_DateAcq", SageDbType.DateTime, new DateTime(2012, 9, 3)));
+                    command.Parameters.Add(new SageParameter("@IM_Depart01", SageDbType.SmallInt, (short)1));
+                    command.Parameters.Add(new SageParameter("@IM_CptImmo", SageDbType.VarChar, "223400"));
+                    command.ExecuteNonQuery();
+                }
+                try
+                {
+                    VATImmobilization2010 vat = new VATImmobilization2010(DeclarationType.Annual, 2012, new VATSettings(), true, true, Program.Dossier, Program.GeneralAccounts, connection);
+                    vat.Generate();
+
+                    Assert.Equal(new DateTime(2012, 9, 3), vat.AcquisitionTable.ImmobilizationLines.Single(l => l.Box501 == "IM006").Box502);
+                }
+                finally
+                {
+                    using (SageCommand command = connection.CreateCommand())
+                    {
+                        command.CommandText = "DELETE FROM F_IMMOBILISATION WHERE IM_Code=@IM_Code";
+                        command.Parameters.Add(new SageParameter("@IM_Code", SageDbType.VarChar, "IM006"));
+                        command.ExecuteNonQuery();
+                    }
+                }
+            }
+        }
+
+        /// <summary>
         /// DeclarationsForm looks the settings up by category, type and the bounds of the chosen
         /// period: monthly and quarterly share one set a form version, the summaries one set
         /// for all their types, and a period before the first version finds none (the form then

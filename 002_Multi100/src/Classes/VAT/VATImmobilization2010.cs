@@ -397,8 +397,8 @@ namespace Multi_100.Classes.VAT
 				// First() throws when the asset account is not in the chart of accounts.
 				line.AccountTitle = _generalAccounts.Where(g => g.CG_Num == line.Account).Select(g => g.CG_Intitule).First();
 				line.Box501 = immo.IM_Code;
-				// Value throws when the asset has no in-service date.
-				line.Box502 = immo.IM_DateAcqServ.Value;
+				// An asset not yet put into service gives its acquisition date.
+				line.Box502 = immo.IM_DateAcqServ ?? immo.IM_DateAcq.Value;
 				line.Box503 = immo.IM_Intitule;
 				// The amount including VAT and the deductible VAT are filled only when the
 				// deductible VAT is non-zero.
